@@ -13,11 +13,14 @@ public class VideoTime : MonoBehaviour
     public float timeLeft = 300;
     public bool stop = true;
     bool once = true;
+    // The PlayerPrefs key this timer allows again after its wait: VideoAllow, or StaticAllow on a
+    // second timer for the interstitial rewards.
+    public string allowKey = "VideoAllow";
 
     public void Start()
     {
         stop = true;
-        PlayerPrefs.SetInt("VideoAllow", 1);
+        PlayerPrefs.SetInt(allowKey, 1);
     }
 
     public void startTimer(float from)
@@ -30,9 +33,9 @@ public class VideoTime : MonoBehaviour
     void Update()
     {
 
-        // Another script sets VideoAllow to 0 after a video; once stops the timer restarting every
+        // Another script sets the key to 0 after a video; once stops the timer restarting every
         // frame.
-        if (PlayerPrefs.GetInt("VideoAllow") == 0 && once)
+        if (PlayerPrefs.GetInt(allowKey) == 0 && once)
         {
             stop = false;
             once = false;
@@ -42,7 +45,7 @@ public class VideoTime : MonoBehaviour
         // When stopped, videos are allowed again and the next 0 will start a new countdown.
         if (stop)
         {
-            PlayerPrefs.SetInt("VideoAllow", 1);
+            PlayerPrefs.SetInt(allowKey, 1);
             once = true;
             return;
         }

@@ -140,7 +140,10 @@ namespace UnityEngine
 
 		void Advance(Routine r)
 		{
-			if (!r.body.MoveNext())
+			bool more;
+			try { more = r.body.MoveNext(); }
+			catch (Exception e) { Engine.Record("error: " + GetType().Name + " coroutine: " + e.Message); more = false; }
+			if (!more)
 			{
 				routines.Remove(r);
 				return;
@@ -208,12 +211,15 @@ namespace UnityEngine
 
 		internal static void RequestLoad(int buildIndex) { pendingScene = buildIndex; }
 
+		public static Action sceneLoaded;
+
 		public static void LoadScene(int buildIndex)
 		{
 			objects = new List<GameObject>();
 			loadedScene = buildIndex;
 			pendingScene = -1;
 			scenes[buildIndex]();
+			if (sceneLoaded != null) sceneLoaded();
 		}
 
 		/// <summary>Clears what outlives a scene: prefs, time, volume, records and the ad SDKs' state.</summary>
@@ -264,12 +270,17 @@ namespace UnityEngine
 			for (int i = 0; i < Math.Max(1, (int)Math.Round(seconds / step)); i++) Frame();
 		}
 
+		static readonly Dictionary<(Type, string), MethodInfo> methods = new Dictionary<(Type, string), MethodInfo>();
+
 		internal static void Call(MonoBehaviour script, string method)
 		{
-			MethodInfo info = script.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null);
+			MethodInfo info;
+			if (!methods.TryGetValue((script.GetType(), method), out info))
+				methods[(script.GetType(), method)] = info = script.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null);
 			if (info == null) return;
+			// As in Unity, a script's exception is logged and the frame goes on.
 			try { info.Invoke(script, null); }
-			catch (TargetInvocationException e) { throw e.InnerException; }
+			catch (TargetInvocationException e) { Record("error: " + script.GetType().Name + "." + method + ": " + e.InnerException.Message); }
 		}
 	}
 }
