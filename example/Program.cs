@@ -19,9 +19,9 @@ public class Game
 	int records;
 	readonly StringBuilder output = new StringBuilder();
 
+	/// <summary>Loads scene 0 and runs its first frame, on the PlayerPrefs as they are (or as the file has them).</summary>
 	public Game(string hud = "GameController", string prefsFile = null)
 	{
-		Engine.Reset();
 		if (prefsFile != null && File.Exists(prefsFile)) PlayerPrefs.Load(prefsFile);
 		Scenes.hud = hud;
 		Scenes.Register();
@@ -72,7 +72,7 @@ public class Game
 		MethodInfo method = type == null ? null : type.GetMethod(methodName, BindingFlags.Public | BindingFlags.Instance, null, Type.EmptyTypes, null);
 		Component script = type == null ? null : Engine.Objects.Select(o => o.GetComponent(type)).FirstOrDefault(c => c != null);
 		if (method == null) { Line(Usage); return; }
-		if (script == null || !script.gameObject.activeInHierarchy) { Line(className + " is not on screen"); return; }
+		if (script == null) { Line("no " + className + " in this scene"); return; }
 		try { method.Invoke(script, null); }
 		catch (TargetInvocationException e) { Line("error: " + e.InnerException.Message); }
 		Engine.Frame();

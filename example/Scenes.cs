@@ -27,7 +27,7 @@ public static class Scenes
 	};
 
 	// Placeholders that are on screen when the scene opens; every other one starts hidden.
-	static readonly string[] shownAtStart = { "LevelController.chapter1", "LevelController.rightButton", "MainMenuUI.backGroundMusic", "MainMenuUI.MainScript", "GameController.InGameUI", "InGameUI.InGameU" };
+	static readonly string[] shownAtStart = { "LevelController.chapter1", "LevelController.rightButton", "LevelController.locks", "MainMenuUI.backGroundMusic", "MainMenuUI.MainScript", "GameController.InGameUI", "InGameUI.InGameU" };
 	static readonly string[] animated = { "MainMenuUI.settingPanel", "MainMenuUI.dailyBonus", "MainMenuUI.creditPanel", "InGameUI.silverAnim" };
 
 	// Arrays are as long as the scripts index them; the others hold five.
@@ -130,7 +130,7 @@ public static class Scenes
 	{
 		if (type != typeof(GameObject) && type != typeof(Transform) && !typeof(Behaviour).IsAssignableFrom(type)) return null;
 		GameObject o = new GameObject(name, owner.gameObject);
-		if (type == typeof(GameObject)) o.SetActive(shownAtStart.Contains(name));
+		if (type == typeof(GameObject)) o.SetActive(shownAtStart.Contains(name.Split('[')[0]));
 		if (animated.Contains(name)) o.AddComponent<Animator>();
 		if (type == typeof(GameObject)) return o;
 		if (type == typeof(Transform)) return o.transform;

@@ -37,7 +37,7 @@ public class EnergyTimer : MonoBehaviour {
 				PlayerPrefs.SetString("energyTime",DateTime.Now.ToString());
 	}
 	void Update () {
-		cashCount.text=PlayerPrefs.GetInt ("cash").ToString();
+		cashCount.text=PlayerPrefs.GetInt ("silver").ToString();
 		goldCount.text = PlayerPrefs.GetInt ("gold").ToString ();
 		energyCount.text = PlayerPrefs.GetInt("energy").ToString();
 

@@ -360,7 +360,7 @@ public class GameController : MonoBehaviour
         {
             // The same one-time seed for grenades. Once "gre" is -1, the stored count is never
             // reset here.
-            PlayerPrefs.SetInt("grenade", 10);
+            PlayerPrefs.SetInt("gernade", 10);
             PlayerPrefs.SetInt("gre", -1);
         }
         //Setting default values
@@ -370,7 +370,7 @@ public class GameController : MonoBehaviour
         // kept.
         totalEnemies = PlayerPrefs.GetInt("TotalEnemies");
         healthCount.text = PlayerPrefs.GetInt("health").ToString();
-        grenadeCount.text = PlayerPrefs.GetInt("grenade").ToString();
+        grenadeCount.text = PlayerPrefs.GetInt("gernade").ToString();
         //Assigning target values
         switch (levelNumber)
         {
@@ -456,8 +456,8 @@ public class GameController : MonoBehaviour
                 break;
             case 17:
                 mission1.text = "Mission Complete";
-                mission2.text = "5 HeadShots";
-                mission3.text = "Over 35% HP";
+                mission2.text = "Over 35% HP";
+                mission3.text = "5 HeadShots";
                 break;
             case 18:
                 mission1.text = "Mission Complete";
@@ -567,9 +567,9 @@ public class GameController : MonoBehaviour
                     PlayerPrefs.SetInt("star2", 1);
                     PlayerPrefs.SetInt("L1S2", 1);
                 }
-                // This adds to the running cash and gold totals. The label text on the win panel
+                // This adds to the running silver and gold totals. The label text on the win panel
                 // is set separately on the next lines.
-                PlayerPrefs.SetInt("cash", (PlayerPrefs.GetInt("cash")) + 100);
+                PlayerPrefs.SetInt("silver", (PlayerPrefs.GetInt("silver")) + 100);
                 cash.text = "150";
                 PlayerPrefs.SetInt("gold", (PlayerPrefs.GetInt("gold")) + 5);
                 gold.text = "5";
@@ -589,7 +589,7 @@ public class GameController : MonoBehaviour
                     PlayerPrefs.SetInt("star3", 1);
                     PlayerPrefs.SetInt("L2S3", 1);
                 }
-                PlayerPrefs.SetInt("cash", (PlayerPrefs.GetInt("cash")) + 120);
+                PlayerPrefs.SetInt("silver", (PlayerPrefs.GetInt("silver")) + 120);
                 cash.text = "170";
                 PlayerPrefs.SetInt("gold", (PlayerPrefs.GetInt("gold")) + 10);
                 gold.text = "7";
@@ -607,7 +607,7 @@ public class GameController : MonoBehaviour
                     PlayerPrefs.SetInt("star3", 1);
                     PlayerPrefs.SetInt("L3S3", 1);
                 }
-                PlayerPrefs.SetInt("cash", (PlayerPrefs.GetInt("cash")) + 150);
+                PlayerPrefs.SetInt("silver", (PlayerPrefs.GetInt("silver")) + 150);
                 cash.text = "150";
                 PlayerPrefs.SetInt("gold", (PlayerPrefs.GetInt("gold")) + 12);
                 gold.text = "10";
@@ -625,7 +625,7 @@ public class GameController : MonoBehaviour
                     PlayerPrefs.SetInt("star3", 1);
                     PlayerPrefs.SetInt("L4S3", 1);
                 }
-                PlayerPrefs.SetInt("cash", (PlayerPrefs.GetInt("cash")) + 170);
+                PlayerPrefs.SetInt("silver", (PlayerPrefs.GetInt("silver")) + 170);
                 cash.text = "170";
                 PlayerPrefs.SetInt("gold", (PlayerPrefs.GetInt("gold")) + 12);
                 gold.text = "12";
@@ -643,7 +643,7 @@ public class GameController : MonoBehaviour
                     PlayerPrefs.SetInt("star3", 1);
                     PlayerPrefs.SetInt("L5S3", 1);
                 }
-                PlayerPrefs.SetInt("cash", (PlayerPrefs.GetInt("cash")) + 200);
+                PlayerPrefs.SetInt("silver", (PlayerPrefs.GetInt("silver")) + 200);
                 cash.text = "200";
                 PlayerPrefs.SetInt("gold", (PlayerPrefs.GetInt("gold")) + 12);
                 gold.text = "14";
@@ -661,7 +661,7 @@ public class GameController : MonoBehaviour
                     PlayerPrefs.SetInt("star3", 1);
                     PlayerPrefs.SetInt("L6S3", 1);
                 }
-                PlayerPrefs.SetInt("cash", (PlayerPrefs.GetInt("cash")) + 210);
+                PlayerPrefs.SetInt("silver", (PlayerPrefs.GetInt("silver")) + 210);
                 cash.text = "210";
                 PlayerPrefs.SetInt("gold", (PlayerPrefs.GetInt("gold")) + 12);
                 gold.text = "16";
@@ -679,7 +679,7 @@ public class GameController : MonoBehaviour
                     PlayerPrefs.SetInt("star3", 1);
                     PlayerPrefs.SetInt("L7S3", 1);
                 }
-                PlayerPrefs.SetInt("cash", (PlayerPrefs.GetInt("cash")) + 220);
+                PlayerPrefs.SetInt("silver", (PlayerPrefs.GetInt("silver")) + 220);
                 cash.text = "220";
                 PlayerPrefs.SetInt("gold", (PlayerPrefs.GetInt("gold")) + 12);
                 gold.text = "18";
@@ -697,7 +697,7 @@ public class GameController : MonoBehaviour
                     PlayerPrefs.SetInt("star3", 1);
                     PlayerPrefs.SetInt("L8S3", 1);
                 }
-                PlayerPrefs.SetInt("cash", (PlayerPrefs.GetInt("cash")) + 230);
+                PlayerPrefs.SetInt("silver", (PlayerPrefs.GetInt("silver")) + 230);
                 cash.text = "230";
                 PlayerPrefs.SetInt("gold", (PlayerPrefs.GetInt("gold")) + 12);
                 gold.text = "20";
@@ -715,7 +715,7 @@ public class GameController : MonoBehaviour
                     PlayerPrefs.SetInt("star3", 1);
                     PlayerPrefs.SetInt("L9S3", 1);
                 }
-                PlayerPrefs.SetInt("cash", (PlayerPrefs.GetInt("cash")) + 240);
+                PlayerPrefs.SetInt("silver", (PlayerPrefs.GetInt("silver")) + 240);
                 cash.text = "240";
                 PlayerPrefs.SetInt("gold", (PlayerPrefs.GetInt("gold")) + 12);
                 gold.text = "21";
@@ -733,7 +733,7 @@ public class GameController : MonoBehaviour
                     PlayerPrefs.SetInt("star3", 1);
                     PlayerPrefs.SetInt("L10S3", 1);
                 }
-                PlayerPrefs.SetInt("cash", (PlayerPrefs.GetInt("cash")) + 250);
+                PlayerPrefs.SetInt("silver", (PlayerPrefs.GetInt("silver")) + 250);
                 cash.text = "250";
                 PlayerPrefs.SetInt("gold", (PlayerPrefs.GetInt("gold")) + 12);
                 gold.text = "22";
@@ -751,7 +751,7 @@ public class GameController : MonoBehaviour
                     PlayerPrefs.SetInt("star3", 1);
                     PlayerPrefs.SetInt("L11S3", 1);
                 }
-                PlayerPrefs.SetInt("cash", (PlayerPrefs.GetInt("cash")) + 260);
+                PlayerPrefs.SetInt("silver", (PlayerPrefs.GetInt("silver")) + 260);
                 cash.text = "260";
                 PlayerPrefs.SetInt("gold", (PlayerPrefs.GetInt("gold")) + 12);
                 gold.text = "24";
@@ -769,7 +769,7 @@ public class GameController : MonoBehaviour
                     PlayerPrefs.SetInt("star3", 1);
                     PlayerPrefs.SetInt("L12S3", 1);
                 }
-                PlayerPrefs.SetInt("cash", (PlayerPrefs.GetInt("cash")) + 270);
+                PlayerPrefs.SetInt("silver", (PlayerPrefs.GetInt("silver")) + 270);
                 cash.text = "270";
                 PlayerPrefs.SetInt("gold", (PlayerPrefs.GetInt("gold")) + 12);
                 gold.text = "26";
@@ -787,7 +787,7 @@ public class GameController : MonoBehaviour
                     PlayerPrefs.SetInt("star3", 1);
                     PlayerPrefs.SetInt("L13S3", 1);
                 }
-                PlayerPrefs.SetInt("cash", (PlayerPrefs.GetInt("cash")) + 280);
+                PlayerPrefs.SetInt("silver", (PlayerPrefs.GetInt("silver")) + 280);
                 cash.text = "280";
                 PlayerPrefs.SetInt("gold", (PlayerPrefs.GetInt("gold")) + 12);
                 gold.text = "28";
@@ -805,7 +805,7 @@ public class GameController : MonoBehaviour
                     PlayerPrefs.SetInt("star3", 1);
                     PlayerPrefs.SetInt("L14S3", 1);
                 }
-                PlayerPrefs.SetInt("cash", (PlayerPrefs.GetInt("cash")) + 290);
+                PlayerPrefs.SetInt("silver", (PlayerPrefs.GetInt("silver")) + 290);
                 cash.text = "290";
                 PlayerPrefs.SetInt("gold", (PlayerPrefs.GetInt("gold")) + 12);
                 gold.text = "30";
@@ -823,7 +823,7 @@ public class GameController : MonoBehaviour
                     PlayerPrefs.SetInt("star3", 1);
                     PlayerPrefs.SetInt("L15S3", 1);
                 }
-                PlayerPrefs.SetInt("cash", (PlayerPrefs.GetInt("cash")) + 300);
+                PlayerPrefs.SetInt("silver", (PlayerPrefs.GetInt("silver")) + 300);
                 cash.text = "300";
                 PlayerPrefs.SetInt("gold", (PlayerPrefs.GetInt("gold")) + 12);
                 gold.text = "32";
@@ -841,7 +841,7 @@ public class GameController : MonoBehaviour
                     PlayerPrefs.SetInt("star3", 1);
                     PlayerPrefs.SetInt("L16S3", 1);
                 }
-                PlayerPrefs.SetInt("cash", (PlayerPrefs.GetInt("cash")) + 310);
+                PlayerPrefs.SetInt("silver", (PlayerPrefs.GetInt("silver")) + 310);
                 cash.text = "310";
                 PlayerPrefs.SetInt("gold", (PlayerPrefs.GetInt("gold")) + 12);
                 gold.text = "34";
@@ -859,7 +859,7 @@ public class GameController : MonoBehaviour
                     PlayerPrefs.SetInt("star3", 1);
                     PlayerPrefs.SetInt("L17S3", 1);
                 }
-                PlayerPrefs.SetInt("cash", (PlayerPrefs.GetInt("cash")) + 320);
+                PlayerPrefs.SetInt("silver", (PlayerPrefs.GetInt("silver")) + 320);
                 cash.text = "320";
                 PlayerPrefs.SetInt("gold", (PlayerPrefs.GetInt("gold")) + 12);
                 gold.text = "36";
@@ -877,7 +877,7 @@ public class GameController : MonoBehaviour
                     PlayerPrefs.SetInt("star3", 1);
                     PlayerPrefs.SetInt("L18S3", 1);
                 }
-                PlayerPrefs.SetInt("cash", (PlayerPrefs.GetInt("cash")) + 330);
+                PlayerPrefs.SetInt("silver", (PlayerPrefs.GetInt("silver")) + 330);
                 cash.text = "330";
                 PlayerPrefs.SetInt("gold", (PlayerPrefs.GetInt("gold")) + 12);
                 gold.text = "38";
@@ -895,7 +895,7 @@ public class GameController : MonoBehaviour
                     PlayerPrefs.SetInt("star3", 1);
                     PlayerPrefs.SetInt("L19S3", 1);
                 }
-                PlayerPrefs.SetInt("cash", (PlayerPrefs.GetInt("cash")) + 340);
+                PlayerPrefs.SetInt("silver", (PlayerPrefs.GetInt("silver")) + 340);
                 cash.text = "340";
                 PlayerPrefs.SetInt("gold", (PlayerPrefs.GetInt("gold")) + 12);
                 gold.text = "40";
@@ -913,7 +913,7 @@ public class GameController : MonoBehaviour
                     PlayerPrefs.SetInt("star3", 1);
                     PlayerPrefs.SetInt("L20S3", 1);
                 }
-                PlayerPrefs.SetInt("cash", (PlayerPrefs.GetInt("cash")) + 350);
+                PlayerPrefs.SetInt("silver", (PlayerPrefs.GetInt("silver")) + 350);
                 cash.text = "350";
                 PlayerPrefs.SetInt("gold", (PlayerPrefs.GetInt("gold")) + 12);
                 gold.text = "42";
@@ -931,7 +931,7 @@ public class GameController : MonoBehaviour
                     PlayerPrefs.SetInt("star3", 1);
                     PlayerPrefs.SetInt("L21S3", 1);
                 }
-                PlayerPrefs.SetInt("cash", (PlayerPrefs.GetInt("cash")) + 360);
+                PlayerPrefs.SetInt("silver", (PlayerPrefs.GetInt("silver")) + 360);
                 cash.text = "360";
                 PlayerPrefs.SetInt("gold", (PlayerPrefs.GetInt("gold")) + 12);
                 gold.text = "44";
@@ -949,7 +949,7 @@ public class GameController : MonoBehaviour
                     PlayerPrefs.SetInt("star3", 1);
                     PlayerPrefs.SetInt("L22S3", 1);
                 }
-                PlayerPrefs.SetInt("cash", (PlayerPrefs.GetInt("cash")) + 370);
+                PlayerPrefs.SetInt("silver", (PlayerPrefs.GetInt("silver")) + 370);
                 cash.text = "370";
                 PlayerPrefs.SetInt("gold", (PlayerPrefs.GetInt("gold")) + 12);
                 gold.text = "46";
@@ -967,7 +967,7 @@ public class GameController : MonoBehaviour
                     PlayerPrefs.SetInt("star3", 1);
                     PlayerPrefs.SetInt("L23S3", 1);
                 }
-                PlayerPrefs.SetInt("cash", (PlayerPrefs.GetInt("cash")) + 380);
+                PlayerPrefs.SetInt("silver", (PlayerPrefs.GetInt("silver")) + 380);
                 cash.text = "380";
                 PlayerPrefs.SetInt("gold", (PlayerPrefs.GetInt("gold")) + 12);
                 gold.text = "48";
@@ -985,7 +985,7 @@ public class GameController : MonoBehaviour
                     PlayerPrefs.SetInt("star3", 1);
                     PlayerPrefs.SetInt("L24S3", 1);
                 }
-                PlayerPrefs.SetInt("cash", (PlayerPrefs.GetInt("cash")) + 390);
+                PlayerPrefs.SetInt("silver", (PlayerPrefs.GetInt("silver")) + 390);
                 cash.text = "390";
                 PlayerPrefs.SetInt("gold", (PlayerPrefs.GetInt("gold")) + 12);
                 gold.text = "50";
@@ -1003,7 +1003,7 @@ public class GameController : MonoBehaviour
                     PlayerPrefs.SetInt("star3", 1);
                     PlayerPrefs.SetInt("L25S3", 1);
                 }
-                PlayerPrefs.SetInt("cash", (PlayerPrefs.GetInt("cash")) + 400);
+                PlayerPrefs.SetInt("silver", (PlayerPrefs.GetInt("silver")) + 400);
                 cash.text = "400";
                 PlayerPrefs.SetInt("gold", (PlayerPrefs.GetInt("gold")) + 12);
                 gold.text = "52";
@@ -1021,7 +1021,7 @@ public class GameController : MonoBehaviour
                     PlayerPrefs.SetInt("star3", 1);
                     PlayerPrefs.SetInt("L26S3", 1);
                 }
-                PlayerPrefs.SetInt("cash", (PlayerPrefs.GetInt("cash")) + 410);
+                PlayerPrefs.SetInt("silver", (PlayerPrefs.GetInt("silver")) + 410);
                 cash.text = "410";
                 PlayerPrefs.SetInt("gold", (PlayerPrefs.GetInt("gold")) + 12);
                 gold.text = "54";
@@ -1039,7 +1039,7 @@ public class GameController : MonoBehaviour
                     PlayerPrefs.SetInt("star3", 1);
                     PlayerPrefs.SetInt("L27S3", 1);
                 }
-                PlayerPrefs.SetInt("cash", (PlayerPrefs.GetInt("cash")) + 420);
+                PlayerPrefs.SetInt("silver", (PlayerPrefs.GetInt("silver")) + 420);
                 cash.text = "420";
                 PlayerPrefs.SetInt("gold", (PlayerPrefs.GetInt("gold")) + 12);
                 gold.text = "56";
@@ -1057,7 +1057,7 @@ public class GameController : MonoBehaviour
                     PlayerPrefs.SetInt("star3", 1);
                     PlayerPrefs.SetInt("L28S3", 1);
                 }
-                PlayerPrefs.SetInt("cash", (PlayerPrefs.GetInt("cash")) + 430);
+                PlayerPrefs.SetInt("silver", (PlayerPrefs.GetInt("silver")) + 430);
                 cash.text = "430";
                 PlayerPrefs.SetInt("gold", (PlayerPrefs.GetInt("gold")) + 12);
                 gold.text = "58";
@@ -1075,7 +1075,7 @@ public class GameController : MonoBehaviour
                     PlayerPrefs.SetInt("star3", 1);
                     PlayerPrefs.SetInt("L29S3", 1);
                 }
-                PlayerPrefs.SetInt("cash", (PlayerPrefs.GetInt("cash")) + 450);
+                PlayerPrefs.SetInt("silver", (PlayerPrefs.GetInt("silver")) + 450);
                 cash.text = "450";
                 PlayerPrefs.SetInt("gold", (PlayerPrefs.GetInt("gold")) + 12);
                 gold.text = "60";
@@ -1092,7 +1092,7 @@ public class GameController : MonoBehaviour
                     PlayerPrefs.SetInt("star3", 1);
                     PlayerPrefs.SetInt("L30S3", 1);
                 }
-                PlayerPrefs.SetInt("cash", (PlayerPrefs.GetInt("cash")) + 500);
+                PlayerPrefs.SetInt("silver", (PlayerPrefs.GetInt("silver")) + 500);
                 cash.text = "500";
                 PlayerPrefs.SetInt("gold", (PlayerPrefs.GetInt("gold")) + 12);
                 gold.text = "70";
@@ -1205,8 +1205,7 @@ public class GameController : MonoBehaviour
         // The slider value is saved every frame, so a change made in the pause panel survives the
         // scene reload with no separate save step.
         PlayerPrefs.SetFloat("MouseSensitivity", mouseSens.value);
-        // The grenade display reads the "gernade" key, which OnGernade also uses. Start fills this
-        // same label from the "grenade" key, so the text can change on the first frame.
+        // The grenade display reads the "gernade" key, which Start and OnGernade also use.
         grenadeCount.text = PlayerPrefs.GetInt("gernade").ToString();
         healthCount.text = PlayerPrefs.GetInt("health").ToString();
         // Both counts are read again every frame so that writes from other scripts to TotalEnemies

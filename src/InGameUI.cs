@@ -782,7 +782,7 @@ public class InGameUI : MonoBehaviour {
 	{
 		yield return new WaitForSeconds (10);
 		bullet1 = true;
-		bulletTime = true;
+		bulletTime = false;
 
 	}
 

@@ -511,7 +511,7 @@ public class MainMenuUI : MonoBehaviour {
 			}
 		}
 		cam.GetComponent<AudioSource>().PlayOneShot(clickSound);
-		creditPanel.SetActive (false);
+		creditPanel.SetActive (true);
 		creditPanel.GetComponent<Animator> ().SetBool ("panel", false);
 		
 		settingPanel.SetActive (false);

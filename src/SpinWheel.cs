@@ -99,6 +99,7 @@ public class SpinWheel : MonoBehaviour {
 		gold.SetActive (false);
 		cash.SetActive (false);
 		gernade.SetActive (false);
+		health.SetActive (false);
 
 		randomTime = UnityEngine.Random.Range (1, 4);
 		itemNumber = UnityEngine.Random.Range (0, prize.Count);
@@ -130,6 +131,7 @@ public class SpinWheel : MonoBehaviour {
 		gold.SetActive(false);
 		cash.SetActive(false);
 		gernade.SetActive(false);
+		health.SetActive(false);
 		if (PlayerPrefs.GetInt("spin") == 1)
         {
             cam.GetComponent<AudioSource>().PlayOneShot(clickSound);
@@ -176,7 +178,7 @@ public class SpinWheel : MonoBehaviour {
             
         }
 
-        transform.eulerAngles = new Vector3(0.0f, 0.0f, maxAngle + startAngle  * Time.deltaTime);
+        transform.eulerAngles = new Vector3(0.0f, 0.0f, maxAngle + startAngle);
         spinning = false;
         rewardPanel.SetActive(true);
 

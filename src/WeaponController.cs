@@ -1570,6 +1570,8 @@ public class WeaponController : MonoBehaviour
                 PlayerPrefs.SetInt("sniper5", 1);
                 break;
         }
+        // The staged weapon is bought, so a later confirm charges only what it stages itself.
+        PlayerPrefs.SetInt("Weapon", 0);
         // Both switches run on every confirm, so a Package value still stored is charged together
         // with any weapon code.
         switch (PlayerPrefs.GetInt("Package"))
