@@ -54,6 +54,8 @@ public class MenuTests
 		Assert.Equal(19, Int("gold"));
 		Assert.Equal(0, Int("Friend"));
 		Assert.True(game.On("FriendAnimations"));
+		game.Do("tap MainUIController.OnCross");
+		Assert.False(game.On("FriendAnimations"));
 	}
 
 	[Fact]
@@ -167,7 +169,10 @@ public class MenuTests
 		Game game = Collected();
 		game.Do("tap MainMenuUI.OnEnergy", "tap MainMenuUI.goldEnergy");
 		Assert.True(game.On("MainMenuUI.energyPanel") && game.On("MainMenuUI.energyPermission"));
-		game.Do("tap MainMenuUI.EnergyYes");
+		game.Do("tap MainMenuUI.EnergyNo");
+		Assert.False(game.On("MainMenuUI.energyPermission"));
+		Assert.Equal(30, Int("gold"));
+		game.Do("tap MainMenuUI.goldEnergy", "tap MainMenuUI.EnergyYes");
 		Assert.Equal(20, Int("gold"));
 		game.Do("tap MainMenuUI.OnCollectEnergy");
 		Assert.Equal(115, Int("energy"));
@@ -199,6 +204,7 @@ public class MenuTests
 		Assert.True(Recorded("admob: banner defaultBanner shown") && Recorded("unity ads: shown"));
 		game.Do("tap MainMenuUI.OnNoQuit");
 		Assert.False(game.On("MainMenuUI.quitPanel"));
+		Assert.True(Recorded("admob: banner defaultBanner removed"));
 		game.Do("key Escape");
 		Assert.True(game.On("MainMenuUI.quitPanel"));
 		game.Do("tap MainMenuUI.OnYesQuit", "tap MainMenuUI.OnRateUs", "tap MainMenuUI.OnMoreGames");
@@ -248,7 +254,10 @@ public class MenuTests
 	public void MissionStartTakesFiveEnergyAndLoadsTheLevel()
 	{
 		Game game = Collected();
-		game.Do("tap MainMenuUI.OnPlay", "tap LevelController.OnLevel1", "tap MissionController.OnStart");
+		game.Do("tap MainMenuUI.OnPlay", "tap LevelController.OnLevel1");
+		Assert.Equal("85", game.Text("MissionController.energy"));
+		Assert.Equal("5", game.Text("MissionController.injectionCount"));
+		game.Do("tap MissionController.OnStart");
 		Assert.Equal(80, Int("energy"));
 		game.Do("tap MissionController.OnStart", "wait 1");
 		Assert.Equal(80, Int("energy"));
