@@ -26,7 +26,6 @@ public class Game
 		Scenes.hud = hud;
 		Scenes.Register();
 		Engine.sceneLoaded = () => { Shown(); Line("scene " + Engine.loadedScene + " loaded"); Snapshot(); };
-		prefs = Prefs();
 		Engine.LoadScene(0);
 		Engine.Frame();
 	}
