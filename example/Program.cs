@@ -18,16 +18,20 @@ public class Game
 	Dictionary<Text, string> texts = new Dictionary<Text, string>();
 	int records;
 	readonly StringBuilder output = new StringBuilder();
+	/// <summary>What loading scene 0 and its first frame changed.</summary>
+	public readonly string opening;
 
 	/// <summary>Loads scene 0 and runs its first frame, on the PlayerPrefs as they are (or as the file has them).</summary>
 	public Game(string hud = "GameController", string prefsFile = null)
 	{
 		if (prefsFile != null && File.Exists(prefsFile)) PlayerPrefs.Load(prefsFile);
+		prefs = Prefs();
 		Scenes.hud = hud;
 		Scenes.Register();
 		Engine.sceneLoaded = () => { Shown(); Line("scene " + Engine.loadedScene + " loaded"); Snapshot(); };
 		Engine.LoadScene(0);
 		Engine.Frame();
+		opening = Changes();
 	}
 
 	public T Find<T>() where T : Component
@@ -56,6 +60,11 @@ public class Game
 		else if (verb == "hurt" && level != null && float.TryParse(arg, NumberStyles.Float, CultureInfo.InvariantCulture, out number)) { level.Hurt(number); Engine.Frame(); }
 		else if (verb == "show" && words.Length == 1) { Show(); return output.ToString(); }
 		else { Line(Usage); return output.ToString(); }
+		return Changes();
+	}
+
+	string Changes()
+	{
 		Shown();
 		foreach (KeyValuePair<string, string> p in Prefs())
 		{
@@ -114,6 +123,7 @@ public class Game
 		string hud = args.Contains("InGameUI") ? "InGameUI" : "GameController";
 		string prefsFile = args.FirstOrDefault(a => a != "InGameUI" && a != "GameController");
 		Game game = new Game(hud, prefsFile);
+		Console.Write(game.opening);
 		Console.Write(game.Run("show"));
 		string line;
 		while ((line = Console.ReadLine()) != null)

@@ -21,7 +21,7 @@ public class MissionController : MonoBehaviour {
 	public GameObject rewardPanel,gernadeI,healthI,injectionI,particleI;
 	int click;
 	public GameObject playerFriend;
-	void Start () {
+	void OnEnable () {
 
 		// "ff" is unset on first run, so the companion offer shows once and never again after.
 		if(PlayerPrefs.GetInt("ff")!=1){

@@ -78,7 +78,7 @@ public class RewardedVid : MonoBehaviour {
 
 	/// <summary>
 	/// The grant happens here, not when the ad ends, so the player must tap collect. rewardedScene
-	/// is not cleared, so a later tap grants the same amount again.
+	/// is cleared once granted, so a later tap grants nothing.
 	/// </summary>
 	public void OnCollection(){
 
@@ -112,6 +112,7 @@ public class RewardedVid : MonoBehaviour {
 			
 			PlayerPrefs.SetInt("spin",1);
 		}
+		PlayerPrefs.SetInt("rewardedScene",0);
 		particle.SetActive(true);
 		StartCoroutine(waitAd());
 	}
@@ -250,6 +251,7 @@ public class RewardedVid : MonoBehaviour {
 
 		if(admob.Admob.Instance().isInterstitialReady()){
 			admob.Admob.Instance().showInterstitial();
+			admob.Admob.Instance().loadInterstitial();
 			
 			
 			if(PlayerPrefs.GetInt("reward")==1)
@@ -317,6 +319,7 @@ public class RewardedVid : MonoBehaviour {
 		
 		if(admob.Admob.Instance().isInterstitialReady()){
 			admob.Admob.Instance().showInterstitial();
+			admob.Admob.Instance().loadInterstitial();
 			
 			
 			if(PlayerPrefs.GetInt("reward")==4)

@@ -1392,12 +1392,14 @@ public class WeaponController : MonoBehaviour
     }
 
     /// <summary>
-    /// Closing the prompt leaves the Weapon and Package keys as they were, so the next confirm uses
-    /// those stored codes.
+    /// Closing the prompt clears the Weapon and Package keys, so the next confirm charges only what
+    /// it stages itself.
     /// </summary>
     public void OnNoPer()
     {
         permissionPanel.SetActive(false);
+        PlayerPrefs.SetInt("Weapon", 0);
+        PlayerPrefs.SetInt("Package", 0);
     }
 
     /// <summary>

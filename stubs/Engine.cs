@@ -1,5 +1,5 @@
 // A stand-in for the Unity engine, not Unity: the scene, GameObject, components, MonoBehaviour with
-// Start/Update/LateUpdate, coroutines and InvokeRepeating, driven frame by frame by a host program.
+// OnEnable/Start/Update/LateUpdate, coroutines and InvokeRepeating, driven frame by frame by a host program.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -44,7 +44,13 @@ namespace UnityEngine
 			get { return activeSelf && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); }
 		}
 
-		public void SetActive(bool value) { activeSelf = value; }
+		// As in Unity, an object that becomes active in the hierarchy calls OnEnable on its active scripts and its children's.
+		public void SetActive(bool value)
+		{
+			bool was = activeInHierarchy;
+			activeSelf = value;
+			if (!was && activeInHierarchy) Engine.Enable(this);
+		}
 
 		public T GetComponent<T>() where T : Component { return (T)GetComponent(typeof(T)); }
 
@@ -219,6 +225,7 @@ namespace UnityEngine
 			loadedScene = buildIndex;
 			pendingScene = -1;
 			scenes[buildIndex]();
+			foreach (GameObject o in objects.Where(o => o.transform.parent == null && o.activeSelf).ToList()) Enable(o);
 			if (sceneLoaded != null) sceneLoaded();
 		}
 
@@ -238,6 +245,14 @@ namespace UnityEngine
 		static IEnumerable<MonoBehaviour> Scripts()
 		{
 			return objects.ToList().SelectMany(o => o.Components.OfType<MonoBehaviour>());
+		}
+
+		internal static void Enable(GameObject o)
+		{
+			foreach (MonoBehaviour script in o.Components.OfType<MonoBehaviour>().ToList())
+				if (script.enabled) Call(script, "OnEnable");
+			foreach (Transform child in o.transform.children.ToList())
+				if (child.gameObject.activeSelf) Enable(child.gameObject);
 		}
 
 		static bool Running(MonoBehaviour script) { return script.enabled && script.gameObject.activeInHierarchy; }

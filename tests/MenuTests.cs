@@ -246,6 +246,8 @@ public class MenuTests
 		Assert.Equal(3, Int("LevelCount"));
 		Assert.True(game.On("MissionController"));
 		Assert.Equal("Mission 3", game.Text("MissionController.missionNumber"));
+		game.Do("tap MissionController.OnBack", "tap LevelController.OnLevel1");
+		Assert.Equal("Mission 1", game.Text("MissionController.missionNumber"));
 		game.Do("tap MissionController.OnBack", "tap LevelController.OnBackLevel");
 		Assert.True(game.On("MainPanel"));
 	}
@@ -281,6 +283,7 @@ public class MenuTests
 	{
 		Game game = Start("InGameL", 1);
 		Assert.True(Recorded("admob: native banner panel shown") && Recorded("admob: interstitial shown"));
+		Assert.Contains("admob: interstitial shown", game.opening);
 		game.Do("wait 2.9");
 		Assert.Equal(0, Engine.loadedScene);
 		game.Do("wait 0.2");
@@ -365,6 +368,20 @@ public class MenuTests
 		game.Do("tap WeaponController.FresherPackage", "tap WeaponController.OnYesPer");
 		Assert.Equal(100, Int("silver"));
 		Assert.Equal(0, Int("gold"));
+	}
+
+	[Fact]
+	public void ADeclinedPurchaseIsNotChargedLater()
+	{
+		Game game = Start("silver", 220, "gold", 100);
+		game.Do("tap MainMenuUI.OnShop", "tap WeaponController.FresherPackage", "tap WeaponController.OnNoPer");
+		game.Do("tap WeaponController.Knife2Buy", "tap WeaponController.OnYesPer");
+		Assert.Equal(100, Int("gold"));
+		Assert.False(game.On("WeaponController.packageDis"));
+		game.Do("tap WeaponController.Rifle2Buy", "tap WeaponController.OnNoPer");
+		game.Do("tap WeaponController.FresherPackage", "tap WeaponController.OnYesPer");
+		Assert.Equal(120, Int("silver"));
+		Assert.Equal(0, Int("rifle2"));
 	}
 
 	[Theory]
@@ -515,7 +532,7 @@ public class MenuTests
 		Assert.Equal(0, Int("VideoAllow"));
 		Assert.True(game.On("RewardedVid.collectionPanel"));
 		Assert.Equal("+10", game.Text("RewardedVid.goldR"));
-		game.Do("tap RewardedVid.OnCollection", "wait 1.1");
+		game.Do("tap RewardedVid.OnCollection", "tap RewardedVid.OnCollection", "wait 1.1");
 		Assert.Equal(10, Int("gold"));
 		Assert.False(game.On("RewardedVid.collectionPanel"));
 		game.Do("tap RewardedVid.cashRewarded");
@@ -536,6 +553,8 @@ public class MenuTests
 		Assert.True(Recorded("admob: interstitial shown"));
 		game.Do("tap RewardedVid.OnCollection");
 		Assert.Equal(amount, Int(coin));
+		game.Do("wait 301", "tap RewardedVid." + offer, "tap RewardedVid.OnCollection");
+		Assert.Equal(2 * amount, Int(coin));
 	}
 
 	[Theory]
@@ -551,6 +570,10 @@ public class MenuTests
 		Assert.Equal(0, Int("StaticAllow"));
 		game.Do("wait 301");
 		Assert.Equal(1, Int("StaticAllow"));
+		game.Do("tap RewardedVid." + offer);
+		Assert.True(game.On("RewardedVid.collectionPanel"));
+		game.Do("tap RewardedVid.OnCollection");
+		Assert.Equal(2 * amount, Int(coin));
 	}
 
 	[Fact]
