@@ -14,12 +14,13 @@ public partial class WeaponUpgradation : MonoBehaviour
 	{
 		cam.GetComponent<AudioSource> ().PlayOneShot (clickSound);
 		int rifle = PlayerPrefs.GetInt ("Rifle");
+		int slot = (rifle - 1) / 5, tier = (rifle - 1) % 5 + 1;
 		// Knives (1-5) have the damage stat only; the keys are K1D..S5R, as OnDamage to OnRange read.
 		string stat = damageP.activeSelf ? "D" : rifle <= 5 ? "" : accuracyP.activeSelf ? "Ac" : bulletsP.activeSelf ? "Bu" : rangeP.activeSelf ? "R" : "";
-		if (rifle < 1 || rifle > 20 || stat == "" || PlayerPrefs.GetInt (new[] { "knife", "pistol", "rifle", "sniper" } [(rifle - 1) / 5] + ((rifle - 1) % 5 + 1)) != 1) {
+		if (rifle < 1 || rifle > 20 || stat == "" || PlayerPrefs.GetInt (new[] { "knife", "pistol", "rifle", "sniper" } [slot] + tier) != 1) {
 			return;
 		}
-		upgradeKey = "KPRS" [(rifle - 1) / 5].ToString () + ((rifle - 1) % 5 + 1) + stat;
+		upgradeKey = "KPRS" [slot].ToString () + tier + stat;
 		int level = PlayerPrefs.GetInt (upgradeKey);
 		if (level < 1 || level > 9) {
 			return;
