@@ -33,8 +33,11 @@ public class EnergyTimer : MonoBehaviour {
 	
 	void Start () {
 				// Saves the start of the one-hour refill window as text in the current culture's
-				// format. Update parses it back with that same format.
-				PlayerPrefs.SetString("energyTime",DateTime.Now.ToString());
+				// format. Update parses it back with that same format. A window already running
+				// while energy is below 40 is kept, so reopening the game does not restart it.
+				if (PlayerPrefs.GetInt ("energy") >= 40 || !PlayerPrefs.HasKey ("energyTime")) {
+					PlayerPrefs.SetString("energyTime",DateTime.Now.ToString());
+				}
 	}
 	void Update () {
 		cashCount.text=PlayerPrefs.GetInt ("silver").ToString();

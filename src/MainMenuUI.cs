@@ -455,7 +455,7 @@ public class MainMenuUI : MonoBehaviour {
 		}
 		else
 		{
-			buyGold.SetActive (false);
+			buyGold.SetActive (true);
 		}
 	}
 
@@ -584,27 +584,32 @@ public class MainMenuUI : MonoBehaviour {
 			receiveButton[6].SetActive (true);
 		}
 
-		// Only the lowest-numbered day holding -1 is switched here. The awarded buttons of later
-		// days keep the state DailyRewardCollect gave them.
+		// Every day holding -1 shows its awarded button, so collected days stay marked after a restart.
 		if (PlayerPrefs.GetInt ("day1") == -1) {
 			receiveButton[0].SetActive (false);
 			awardedButton[0].SetActive(true);
-		} else if (PlayerPrefs.GetInt ("day2") == -1) {
+		}
+		if (PlayerPrefs.GetInt ("day2") == -1) {
 			receiveButton[1].SetActive (false);
 			awardedButton[1].SetActive(true);
-		} else if (PlayerPrefs.GetInt ("day3") == -1) {
+		}
+		if (PlayerPrefs.GetInt ("day3") == -1) {
 			receiveButton[2].SetActive (false);
 			awardedButton[2].SetActive(true);
-		} else if (PlayerPrefs.GetInt ("day4") == -1) {
+		}
+		if (PlayerPrefs.GetInt ("day4") == -1) {
 			receiveButton[3].SetActive (false);
 			awardedButton[3].SetActive(true);
-		} else if (PlayerPrefs.GetInt ("day5") == -1) {
+		}
+		if (PlayerPrefs.GetInt ("day5") == -1) {
 			receiveButton[4].SetActive (false);
 			awardedButton[4].SetActive(true);
-		} else if (PlayerPrefs.GetInt ("day6") == -1) {
+		}
+		if (PlayerPrefs.GetInt ("day6") == -1) {
 			receiveButton[5].SetActive (false);
 			awardedButton[5].SetActive(true);
-		} else if (PlayerPrefs.GetInt ("day7") == -1) {
+		}
+		if (PlayerPrefs.GetInt ("day7") == -1) {
 			receiveButton[6].SetActive (false);
 			awardedButton[6].SetActive(true);
 		}

@@ -247,7 +247,7 @@ public class MissionController : MonoBehaviour {
 				StartCoroutine(EnergyAnim ());
 			}
 			else{
-				energyBuy.SetActive(false);
+				energyBuy.SetActive(true);
 			}
 		}
 
@@ -269,7 +269,7 @@ public class MissionController : MonoBehaviour {
 		
 		}
 		cam.GetComponent<AudioSource>().PlayOneShot(clickSound);
-		cashBuy.SetActive(false);
+		cashBuy.SetActive(true);
 	}
 	public void OnGoldBuy(){
 
@@ -282,7 +282,7 @@ public class MissionController : MonoBehaviour {
 
 
 		cam.GetComponent<AudioSource>().PlayOneShot(clickSound);
-		goldBuy.SetActive(false);
+		goldBuy.SetActive(true);
 	}
 	public void OnEnergyBuy(){
 
@@ -294,7 +294,7 @@ public class MissionController : MonoBehaviour {
 		}
 
 		cam.GetComponent<AudioSource>().PlayOneShot(clickSound);
-		energyBuy.SetActive(false);
+		energyBuy.SetActive(true);
 	}
 
 	/// <summary>
@@ -383,7 +383,7 @@ public class MissionController : MonoBehaviour {
 		}
 		else{
 
-			cashBuy.SetActive(false);
+			cashBuy.SetActive(true);
 
 		}
 	}
@@ -398,7 +398,7 @@ public class MissionController : MonoBehaviour {
 		}
 		else{
 
-			goldBuy.SetActive(false);
+			goldBuy.SetActive(true);
 
 		}
 		
@@ -414,7 +414,7 @@ public class MissionController : MonoBehaviour {
 		}
 		else{
 
-			goldBuy.SetActive(false);
+			goldBuy.SetActive(true);
 
 		}
 	}

@@ -17,6 +17,10 @@ public class RewardedVid : MonoBehaviour {
 		// The handler is added on every Start; each instance subscribes once for its lifetime.
 		admob.Admob.Instance().rewardedVideoEventHandler+= onRewardedEvent;
 	}
+	void OnDestroy () {
+		// The SDK outlives the scene, so a destroyed instance takes its handler off again.
+		admob.Admob.Instance().rewardedVideoEventHandler-= onRewardedEvent;
+	}
 	void onRewardedEvent(string eventName , string msg){
 		
 		// Only the rewarded event grants anything; reward values 4 to 7 map to +10 gold, +100
@@ -244,8 +248,8 @@ public class RewardedVid : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// When no interstitial is ready nothing is shown or granted, yet the allow flag has already
-	/// been cleared by the caller.
+	/// When no interstitial is ready nothing is shown or granted, so the allow flag that the caller
+	/// cleared is given back.
 	/// </summary>
 	public void OnStaticReward(){
 
@@ -286,6 +290,8 @@ public class RewardedVid : MonoBehaviour {
 			}
 			
 			
+		}else{
+			PlayerPrefs.SetInt("StaticAllow",1);
 		}
 
 	}
@@ -367,6 +373,10 @@ public class RewardedVid : MonoBehaviour {
 			}
 			
 			
+		}else if(PlayerPrefs.GetInt("reward")!=7){
+			// No ad could be shown, so the video allowance that the cash, gold and energy offers
+			// took is given back; the spin offer takes none.
+			PlayerPrefs.SetInt("VideoAllow",1);
 		}
 		
 	}

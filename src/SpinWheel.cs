@@ -18,6 +18,7 @@ public class SpinWheel : MonoBehaviour {
     private int randomTime;                               // Random number of full turns between 1-3
     private int itemNumber;                               // It defines the index of prize-on-tick.
     private bool spin ;
+    private bool prizeDue;                                // The prize shown on the reward panel is still to be collected.
     public GameObject gold;                           // It turns on when prize-on-tick is money.
     public GameObject cash;                           // It turns on when prize-on-tick is cash.
     public GameObject energy;                           // It turns on when prize-on-tick is energy.
@@ -85,7 +86,7 @@ public class SpinWheel : MonoBehaviour {
 			if (PlayerPrefs.GetInt ("gold") >= 15) {
 				permissionPanel.SetActive (true);
 			} else {
-				goldPanel.SetActive (false);
+				goldPanel.SetActive (true);
 			}
 		}
 	}
@@ -93,6 +94,10 @@ public class SpinWheel : MonoBehaviour {
 	public void spinYesPer(){
 		cam.GetComponent<AudioSource>().PlayOneShot(clickSound);
 		permissionPanel.SetActive (true);
+		// A paid spin waits for the wheel to stop, as a free spin does.
+		if (spinning) {
+			return;
+		}
 		goldSpin = 1;
 		PlayerPrefs.SetInt ("gold", PlayerPrefs.GetInt ("gold") - 15);
 		energy.SetActive (false);
@@ -180,6 +185,7 @@ public class SpinWheel : MonoBehaviour {
 
         transform.eulerAngles = new Vector3(0.0f, 0.0f, maxAngle + startAngle);
         spinning = false;
+        prizeDue = true;
         rewardPanel.SetActive(true);
 
 
@@ -209,6 +215,11 @@ public class SpinWheel : MonoBehaviour {
 
     public void OnCollect()
 	{ 
+		// The prize is paid once; taps while the panel fades out grant nothing.
+		if (!prizeDue) {
+			return;
+		}
+		prizeDue = false;
 		cam.GetComponent<AudioSource>().PlayOneShot(bonusSound);
 
         // These codes must match the ones in SpinTheWheel so the collected reward is the one that
@@ -261,7 +272,7 @@ public class SpinWheel : MonoBehaviour {
 			admob.Admob.Instance().showBannerRelative (admob.AdSize.Banner, admob.AdPosition.BOTTOM_CENTER, 0, "defaultBanner");
 		}
         cam.GetComponent<AudioSource>().PlayOneShot(clickSound);
-        goldPanel.SetActive(false);
+        goldPanel.SetActive(true);
     }
 
     public void OnCash()

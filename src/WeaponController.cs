@@ -1008,6 +1008,7 @@ public class WeaponController : MonoBehaviour
             Admob.Instance().showBannerRelative(AdSize.Banner, AdPosition.BOTTOM_CENTER, 0, "defaultBanner");
         }
         cam.GetComponent<AudioSource>().PlayOneShot(clickSound);
+        silverPanel.SetActive(true);
     }
 
     public void OnEnergy()
@@ -1027,7 +1028,7 @@ public class WeaponController : MonoBehaviour
             Admob.Instance().showBannerRelative(AdSize.Banner, AdPosition.BOTTOM_CENTER, 0, "defaultBanner");
         }
         cam.GetComponent<AudioSource>().PlayOneShot(clickSound);
-        goldPanel.SetActive(false);
+        goldPanel.SetActive(true);
     }
 
     public void OnBackBuy()
@@ -1410,7 +1411,8 @@ public class WeaponController : MonoBehaviour
     {
         // The balance is not checked again at confirm time. It was only checked when the Buy
         // method ran.
-        switch (PlayerPrefs.GetInt("Weapon"))
+        int weapon = PlayerPrefs.GetInt("Weapon");
+        switch (weapon)
         {
             case 1:
                 // The balance is written before the ownership flag. Both keys go to PlayerPrefs
@@ -1574,9 +1576,9 @@ public class WeaponController : MonoBehaviour
         }
         // The staged weapon is bought, so a later confirm charges only what it stages itself.
         PlayerPrefs.SetInt("Weapon", 0);
-        // Both switches run on every confirm, so a Package value still stored is charged together
-        // with any weapon code.
-        switch (PlayerPrefs.GetInt("Package"))
+        // A confirm that buys a weapon charges no bundle, so a bundle paid earlier and not yet
+        // collected is not charged again.
+        switch (weapon != 0 ? 0 : PlayerPrefs.GetInt("Package"))
         {
             case 1:
                 // The Fresher bundle costs 100 gold and the Luxury bundle costs 200, matching the
@@ -1609,7 +1611,7 @@ public class WeaponController : MonoBehaviour
         }
         else
         {
-            silverPanel.SetActive(false);
+            silverPanel.SetActive(true);
         }
     }
 
@@ -1623,7 +1625,7 @@ public class WeaponController : MonoBehaviour
         }
         else
         {
-            goldPanel.SetActive(false);
+            goldPanel.SetActive(true);
         }
     }
 
@@ -1637,7 +1639,7 @@ public class WeaponController : MonoBehaviour
         }
         else
         {
-            silverPanel.SetActive(false);
+            silverPanel.SetActive(true);
         }
     }
 
@@ -1651,7 +1653,7 @@ public class WeaponController : MonoBehaviour
         }
         else
         {
-            goldPanel.SetActive(false);
+            goldPanel.SetActive(true);
         }
     }
 
@@ -1665,7 +1667,7 @@ public class WeaponController : MonoBehaviour
         }
         else
         {
-            silverPanel.SetActive(false);
+            silverPanel.SetActive(true);
         }
     }
 
@@ -1679,7 +1681,7 @@ public class WeaponController : MonoBehaviour
         }
         else
         {
-            goldPanel.SetActive(false);
+            goldPanel.SetActive(true);
         }
     }
 
@@ -1693,7 +1695,7 @@ public class WeaponController : MonoBehaviour
         }
         else
         {
-            silverPanel.SetActive(false);
+            silverPanel.SetActive(true);
         }
     }
 
@@ -1707,7 +1709,7 @@ public class WeaponController : MonoBehaviour
         }
         else
         {
-            goldPanel.SetActive(false);
+            goldPanel.SetActive(true);
         }
     }
 
@@ -1721,7 +1723,7 @@ public class WeaponController : MonoBehaviour
         }
         else
         {
-            silverPanel.SetActive(false);
+            silverPanel.SetActive(true);
         }
     }
 
@@ -1735,7 +1737,7 @@ public class WeaponController : MonoBehaviour
         }
         else
         {
-            goldPanel.SetActive(false);
+            goldPanel.SetActive(true);
         }
     }
 
@@ -1749,7 +1751,7 @@ public class WeaponController : MonoBehaviour
         }
         else
         {
-            silverPanel.SetActive(false);
+            silverPanel.SetActive(true);
         }
     }
 
@@ -1763,7 +1765,7 @@ public class WeaponController : MonoBehaviour
         }
         else
         {
-            goldPanel.SetActive(false);
+            goldPanel.SetActive(true);
         }
     }
 
@@ -1777,7 +1779,7 @@ public class WeaponController : MonoBehaviour
         }
         else
         {
-            silverPanel.SetActive(false);
+            silverPanel.SetActive(true);
         }
     }
 
@@ -1791,7 +1793,7 @@ public class WeaponController : MonoBehaviour
         }
         else
         {
-            goldPanel.SetActive(false);
+            goldPanel.SetActive(true);
         }
     }
 
@@ -1805,7 +1807,7 @@ public class WeaponController : MonoBehaviour
         }
         else
         {
-            silverPanel.SetActive(false);
+            silverPanel.SetActive(true);
         }
     }
 
@@ -1819,7 +1821,7 @@ public class WeaponController : MonoBehaviour
         }
         else
         {
-            goldPanel.SetActive(false);
+            goldPanel.SetActive(true);
         }
     }
 
@@ -2107,7 +2109,7 @@ public class WeaponController : MonoBehaviour
         }
         else
         {
-            goldPanel.SetActive(false);
+            goldPanel.SetActive(true);
         }
     }
 
@@ -2134,7 +2136,7 @@ public class WeaponController : MonoBehaviour
         }
         else
         {
-            goldPanel.SetActive(false);
+            goldPanel.SetActive(true);
         }
     }
 

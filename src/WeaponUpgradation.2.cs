@@ -417,28 +417,9 @@ public partial class WeaponUpgradation : MonoBehaviour
 					equiped.SetActive(false);
 					equip.SetActive(true);
 				}
-				// For guns each of the four stats is tested on its own. Any single stat at exactly
-				// 10 hides both purchase buttons and shows the maxed label, even when the other
-				// three are lower. For example, P1D = 10 with P1Bu = 3 still shows fully upgraded.
-				if (PlayerPrefs.GetInt("P1D") == 10)
-				{
-					buyUpgrade.SetActive(false);
-					buyWeapon.SetActive(false);
-					fullyUpgraded.SetActive(true);
-				}
-				if (PlayerPrefs.GetInt("P1Bu") == 10)
-				{
-					buyUpgrade.SetActive(false);
-					buyWeapon.SetActive(false);
-					fullyUpgraded.SetActive(true);
-				}
-				if (PlayerPrefs.GetInt("P1Ac") == 10)
-				{
-					buyUpgrade.SetActive(false);
-					buyWeapon.SetActive(false);
-					fullyUpgraded.SetActive(true);
-				}
-				if (PlayerPrefs.GetInt("P1R") == 10)
+				// For guns all four stats must be at exactly 10 to hide both purchase buttons and
+				// show the maxed label. For example, P1D = 10 with P1Bu = 3 is not fully upgraded.
+				if (PlayerPrefs.GetInt("P1D") == 10 && PlayerPrefs.GetInt("P1Bu") == 10 && PlayerPrefs.GetInt("P1Ac") == 10 && PlayerPrefs.GetInt("P1R") == 10)
 				{
 					buyUpgrade.SetActive(false);
 					buyWeapon.SetActive(false);
@@ -502,25 +483,7 @@ public partial class WeaponUpgradation : MonoBehaviour
 					equiped.SetActive(false);
 					equip.SetActive(true);
 				}
-				if (PlayerPrefs.GetInt("P2D") == 10)
-				{
-					buyUpgrade.SetActive(false);
-					buyWeapon.SetActive(false);
-					fullyUpgraded.SetActive(true);
-				}
-				if (PlayerPrefs.GetInt("P2Bu") == 10)
-				{
-					buyUpgrade.SetActive(false);
-					buyWeapon.SetActive(false);
-					fullyUpgraded.SetActive(true);
-				}
-				if (PlayerPrefs.GetInt("P2Ac") == 10)
-				{
-					buyUpgrade.SetActive(false);
-					buyWeapon.SetActive(false);
-					fullyUpgraded.SetActive(true);
-				}
-				if (PlayerPrefs.GetInt("P2R") == 10)
+				if (PlayerPrefs.GetInt("P2D") == 10 && PlayerPrefs.GetInt("P2Bu") == 10 && PlayerPrefs.GetInt("P2Ac") == 10 && PlayerPrefs.GetInt("P2R") == 10)
 				{
 					buyUpgrade.SetActive(false);
 					buyWeapon.SetActive(false);
@@ -586,25 +549,7 @@ public partial class WeaponUpgradation : MonoBehaviour
 					equiped.SetActive(false);
 					equip.SetActive(true);
 				}
-				if (PlayerPrefs.GetInt("P3D") == 10)
-				{
-					buyUpgrade.SetActive(false);
-					buyWeapon.SetActive(false);
-					fullyUpgraded.SetActive(true);
-				}
-				if (PlayerPrefs.GetInt("P3Bu") == 10)
-				{
-					buyUpgrade.SetActive(false);
-					buyWeapon.SetActive(false);
-					fullyUpgraded.SetActive(true);
-				}
-				if (PlayerPrefs.GetInt("P3Ac") == 10)
-				{
-					buyUpgrade.SetActive(false);
-					buyWeapon.SetActive(false);
-					fullyUpgraded.SetActive(true);
-				}
-				if (PlayerPrefs.GetInt("P3R") == 10)
+				if (PlayerPrefs.GetInt("P3D") == 10 && PlayerPrefs.GetInt("P3Bu") == 10 && PlayerPrefs.GetInt("P3Ac") == 10 && PlayerPrefs.GetInt("P3R") == 10)
 				{
 					buyUpgrade.SetActive(false);
 					buyWeapon.SetActive(false);
@@ -668,25 +613,7 @@ public partial class WeaponUpgradation : MonoBehaviour
 					equiped.SetActive(false);
 					equip.SetActive(true);
 				}
-				if (PlayerPrefs.GetInt("P4D") == 10)
-				{
-					buyUpgrade.SetActive(false);
-					buyWeapon.SetActive(false);
-					fullyUpgraded.SetActive(true);
-				}
-				if (PlayerPrefs.GetInt("P4Bu") == 10)
-				{
-					buyUpgrade.SetActive(false);
-					buyWeapon.SetActive(false);
-					fullyUpgraded.SetActive(true);
-				}
-				if (PlayerPrefs.GetInt("P4Ac") == 10)
-				{
-					buyUpgrade.SetActive(false);
-					buyWeapon.SetActive(false);
-					fullyUpgraded.SetActive(true);
-				}
-				if (PlayerPrefs.GetInt("P4R") == 10)
+				if (PlayerPrefs.GetInt("P4D") == 10 && PlayerPrefs.GetInt("P4Bu") == 10 && PlayerPrefs.GetInt("P4Ac") == 10 && PlayerPrefs.GetInt("P4R") == 10)
 				{
 					buyUpgrade.SetActive(false);
 					buyWeapon.SetActive(false);
@@ -752,25 +679,7 @@ public partial class WeaponUpgradation : MonoBehaviour
 					equiped.SetActive(false);
 					equip.SetActive(true);
 				}
-				if (PlayerPrefs.GetInt("P5D") == 10)
-				{
-					buyUpgrade.SetActive(false);
-					buyWeapon.SetActive(false);
-					fullyUpgraded.SetActive(true);
-				}
-				if (PlayerPrefs.GetInt("P5Bu") == 10)
-				{
-					buyUpgrade.SetActive(false);
-					buyWeapon.SetActive(false);
-					fullyUpgraded.SetActive(true);
-				}
-				if (PlayerPrefs.GetInt("P5Ac") == 10)
-				{
-					buyUpgrade.SetActive(false);
-					buyWeapon.SetActive(false);
-					fullyUpgraded.SetActive(true);
-				}
-				if (PlayerPrefs.GetInt("P5R") == 10)
+				if (PlayerPrefs.GetInt("P5D") == 10 && PlayerPrefs.GetInt("P5Bu") == 10 && PlayerPrefs.GetInt("P5Ac") == 10 && PlayerPrefs.GetInt("P5R") == 10)
 				{
 					buyUpgrade.SetActive(false);
 					buyWeapon.SetActive(false);
@@ -838,25 +747,7 @@ public partial class WeaponUpgradation : MonoBehaviour
 				equiped.SetActive(false);
 				equip.SetActive(true);
 			}
-			if (PlayerPrefs.GetInt("R1D") == 10)
-			{
-				buyUpgrade.SetActive(false);
-				buyWeapon.SetActive(false);
-				fullyUpgraded.SetActive(true);
-			}
-			if (PlayerPrefs.GetInt("R1Bu") == 10)
-			{
-				buyUpgrade.SetActive(false);
-				buyWeapon.SetActive(false);
-				fullyUpgraded.SetActive(true);
-			}
-			if (PlayerPrefs.GetInt("R1Ac") == 10)
-			{
-				buyUpgrade.SetActive(false);
-				buyWeapon.SetActive(false);
-				fullyUpgraded.SetActive(true);
-			}
-			if (PlayerPrefs.GetInt("R1R") == 10)
+			if (PlayerPrefs.GetInt("R1D") == 10 && PlayerPrefs.GetInt("R1Bu") == 10 && PlayerPrefs.GetInt("R1Ac") == 10 && PlayerPrefs.GetInt("R1R") == 10)
 			{
 				buyUpgrade.SetActive(false);
 				buyWeapon.SetActive(false);
@@ -898,25 +789,7 @@ public partial class WeaponUpgradation : MonoBehaviour
 					equiped.SetActive(false);
 					equip.SetActive(true);
 				}
-				if (PlayerPrefs.GetInt("R2D") == 10)
-				{
-					buyUpgrade.SetActive(false);
-					buyWeapon.SetActive(false);
-					fullyUpgraded.SetActive(true);
-				}
-				if (PlayerPrefs.GetInt("R2Bu") == 10)
-				{
-					buyUpgrade.SetActive(false);
-					buyWeapon.SetActive(false);
-					fullyUpgraded.SetActive(true);
-				}
-				if (PlayerPrefs.GetInt("R2Ac") == 10)
-				{
-					buyUpgrade.SetActive(false);
-					buyWeapon.SetActive(false);
-					fullyUpgraded.SetActive(true);
-				}
-				if (PlayerPrefs.GetInt("R2R") == 10)
+				if (PlayerPrefs.GetInt("R2D") == 10 && PlayerPrefs.GetInt("R2Bu") == 10 && PlayerPrefs.GetInt("R2Ac") == 10 && PlayerPrefs.GetInt("R2R") == 10)
 				{
 					buyUpgrade.SetActive(false);
 					buyWeapon.SetActive(false);
@@ -980,25 +853,7 @@ public partial class WeaponUpgradation : MonoBehaviour
 					equiped.SetActive(false);
 					equip.SetActive(true);
 				}
-				if (PlayerPrefs.GetInt("R3D") == 10)
-				{
-					buyUpgrade.SetActive(false);
-					buyWeapon.SetActive(false);
-					fullyUpgraded.SetActive(true);
-				}
-				if (PlayerPrefs.GetInt("R3Bu") == 10)
-				{
-					buyUpgrade.SetActive(false);
-					buyWeapon.SetActive(false);
-					fullyUpgraded.SetActive(true);
-				}
-				if (PlayerPrefs.GetInt("R3Ac") == 10)
-				{
-					buyUpgrade.SetActive(false);
-					buyWeapon.SetActive(false);
-					fullyUpgraded.SetActive(true);
-				}
-				if (PlayerPrefs.GetInt("R3R") == 10)
+				if (PlayerPrefs.GetInt("R3D") == 10 && PlayerPrefs.GetInt("R3Bu") == 10 && PlayerPrefs.GetInt("R3Ac") == 10 && PlayerPrefs.GetInt("R3R") == 10)
 				{
 					buyUpgrade.SetActive(false);
 					buyWeapon.SetActive(false);
@@ -1062,25 +917,7 @@ public partial class WeaponUpgradation : MonoBehaviour
 					equiped.SetActive(false);
 					equip.SetActive(true);
 				}
-				if (PlayerPrefs.GetInt("R4D") == 10)
-				{
-					buyUpgrade.SetActive(false);
-					buyWeapon.SetActive(false);
-					fullyUpgraded.SetActive(true);
-				}
-				if (PlayerPrefs.GetInt("R4Bu") == 10)
-				{
-					buyUpgrade.SetActive(false);
-					buyWeapon.SetActive(false);
-					fullyUpgraded.SetActive(true);
-				}
-				if (PlayerPrefs.GetInt("R4Ac") == 10)
-				{
-					buyUpgrade.SetActive(false);
-					buyWeapon.SetActive(false);
-					fullyUpgraded.SetActive(true);
-				}
-				if (PlayerPrefs.GetInt("R4R") == 10)
+				if (PlayerPrefs.GetInt("R4D") == 10 && PlayerPrefs.GetInt("R4Bu") == 10 && PlayerPrefs.GetInt("R4Ac") == 10 && PlayerPrefs.GetInt("R4R") == 10)
 				{
 					buyUpgrade.SetActive(false);
 					buyWeapon.SetActive(false);
@@ -1146,25 +983,7 @@ public partial class WeaponUpgradation : MonoBehaviour
 					equiped.SetActive(false);
 					equip.SetActive(true);
 				}
-				if (PlayerPrefs.GetInt("R5D") == 10)
-				{
-					buyUpgrade.SetActive(false);
-					buyWeapon.SetActive(false);
-					fullyUpgraded.SetActive(true);
-				}
-				if (PlayerPrefs.GetInt("R5Bu") == 10)
-				{
-					buyUpgrade.SetActive(false);
-					buyWeapon.SetActive(false);
-					fullyUpgraded.SetActive(true);
-				}
-				if (PlayerPrefs.GetInt("R5Ac") == 10)
-				{
-					buyUpgrade.SetActive(false);
-					buyWeapon.SetActive(false);
-					fullyUpgraded.SetActive(true);
-				}
-				if (PlayerPrefs.GetInt("R5R") == 10)
+				if (PlayerPrefs.GetInt("R5D") == 10 && PlayerPrefs.GetInt("R5Bu") == 10 && PlayerPrefs.GetInt("R5Ac") == 10 && PlayerPrefs.GetInt("R5R") == 10)
 				{
 					buyUpgrade.SetActive(false);
 					buyWeapon.SetActive(false);
@@ -1233,27 +1052,9 @@ public partial class WeaponUpgradation : MonoBehaviour
 					equiped.SetActive(false);
 					equip.SetActive(true);
 				}
-				// As with the other guns, any one of the four stats reaching exactly 10 shows the
-				// maxed label and hides both buttons.
-				if (PlayerPrefs.GetInt("S1D") == 10)
-				{
-					buyUpgrade.SetActive(false);
-					buyWeapon.SetActive(false);
-					fullyUpgraded.SetActive(true);
-				}
-				if (PlayerPrefs.GetInt("S1Bu") == 10)
-				{
-					buyUpgrade.SetActive(false);
-					buyWeapon.SetActive(false);
-					fullyUpgraded.SetActive(true);
-				}
-				if (PlayerPrefs.GetInt("S1Ac") == 10)
-				{
-					buyUpgrade.SetActive(false);
-					buyWeapon.SetActive(false);
-					fullyUpgraded.SetActive(true);
-				}
-				if (PlayerPrefs.GetInt("S1R") == 10)
+				// As with the other guns, all four stats at exactly 10 show the maxed label and
+				// hide both buttons.
+				if (PlayerPrefs.GetInt("S1D") == 10 && PlayerPrefs.GetInt("S1Bu") == 10 && PlayerPrefs.GetInt("S1Ac") == 10 && PlayerPrefs.GetInt("S1R") == 10)
 				{
 					buyUpgrade.SetActive(false);
 					buyWeapon.SetActive(false);
@@ -1314,25 +1115,7 @@ public partial class WeaponUpgradation : MonoBehaviour
 					equiped.SetActive(false);
 					equip.SetActive(true);
 				}
-				if (PlayerPrefs.GetInt("S2D") == 10)
-				{
-					buyUpgrade.SetActive(false);
-					buyWeapon.SetActive(false);
-					fullyUpgraded.SetActive(true);
-				}
-				if (PlayerPrefs.GetInt("S2Bu") == 10)
-				{
-					buyUpgrade.SetActive(false);
-					buyWeapon.SetActive(false);
-					fullyUpgraded.SetActive(true);
-				}
-				if (PlayerPrefs.GetInt("S2Ac") == 10)
-				{
-					buyUpgrade.SetActive(false);
-					buyWeapon.SetActive(false);
-					fullyUpgraded.SetActive(true);
-				}
-				if (PlayerPrefs.GetInt("S2R") == 10)
+				if (PlayerPrefs.GetInt("S2D") == 10 && PlayerPrefs.GetInt("S2Bu") == 10 && PlayerPrefs.GetInt("S2Ac") == 10 && PlayerPrefs.GetInt("S2R") == 10)
 				{
 					buyUpgrade.SetActive(false);
 					buyWeapon.SetActive(false);
@@ -1396,25 +1179,7 @@ public partial class WeaponUpgradation : MonoBehaviour
 					equiped.SetActive(false);
 					equip.SetActive(true);
 				}
-				if (PlayerPrefs.GetInt("S3D") == 10)
-				{
-					buyUpgrade.SetActive(false);
-					buyWeapon.SetActive(false);
-					fullyUpgraded.SetActive(true);
-				}
-				if (PlayerPrefs.GetInt("S3Bu") == 10)
-				{
-					buyUpgrade.SetActive(false);
-					buyWeapon.SetActive(false);
-					fullyUpgraded.SetActive(true);
-				}
-				if (PlayerPrefs.GetInt("S3Ac") == 10)
-				{
-					buyUpgrade.SetActive(false);
-					buyWeapon.SetActive(false);
-					fullyUpgraded.SetActive(true);
-				}
-				if (PlayerPrefs.GetInt("S3R") == 10)
+				if (PlayerPrefs.GetInt("S3D") == 10 && PlayerPrefs.GetInt("S3Bu") == 10 && PlayerPrefs.GetInt("S3Ac") == 10 && PlayerPrefs.GetInt("S3R") == 10)
 				{
 					buyUpgrade.SetActive(false);
 					buyWeapon.SetActive(false);
@@ -1478,25 +1243,7 @@ public partial class WeaponUpgradation : MonoBehaviour
 					equiped.SetActive(false);
 					equip.SetActive(true);
 				}
-				if (PlayerPrefs.GetInt("S4D") == 10)
-				{
-					buyUpgrade.SetActive(false);
-					buyWeapon.SetActive(false);
-					fullyUpgraded.SetActive(true);
-				}
-				if (PlayerPrefs.GetInt("S4Bu") == 10)
-				{
-					buyUpgrade.SetActive(false);
-					buyWeapon.SetActive(false);
-					fullyUpgraded.SetActive(true);
-				}
-				if (PlayerPrefs.GetInt("S4Ac") == 10)
-				{
-					buyUpgrade.SetActive(false);
-					buyWeapon.SetActive(false);
-					fullyUpgraded.SetActive(true);
-				}
-				if (PlayerPrefs.GetInt("S4R") == 10)
+				if (PlayerPrefs.GetInt("S4D") == 10 && PlayerPrefs.GetInt("S4Bu") == 10 && PlayerPrefs.GetInt("S4Ac") == 10 && PlayerPrefs.GetInt("S4R") == 10)
 				{
 					buyUpgrade.SetActive(false);
 					buyWeapon.SetActive(false);
@@ -1565,25 +1312,7 @@ public partial class WeaponUpgradation : MonoBehaviour
 					equiped.SetActive(false);
 					equip.SetActive(true);
 				}
-				if (PlayerPrefs.GetInt("S5D") == 10)
-				{
-					buyUpgrade.SetActive(false);
-					buyWeapon.SetActive(false);
-					fullyUpgraded.SetActive(true);
-				}
-				if (PlayerPrefs.GetInt("S5Bu") == 10)
-				{
-					buyUpgrade.SetActive(false);
-					buyWeapon.SetActive(false);
-					fullyUpgraded.SetActive(true);
-				}
-				if (PlayerPrefs.GetInt("S5Ac") == 10)
-				{
-					buyUpgrade.SetActive(false);
-					buyWeapon.SetActive(false);
-					fullyUpgraded.SetActive(true);
-				}
-				if (PlayerPrefs.GetInt("S5R") == 10)
+				if (PlayerPrefs.GetInt("S5D") == 10 && PlayerPrefs.GetInt("S5Bu") == 10 && PlayerPrefs.GetInt("S5Ac") == 10 && PlayerPrefs.GetInt("S5R") == 10)
 				{
 					buyUpgrade.SetActive(false);
 					buyWeapon.SetActive(false);

@@ -11,22 +11,22 @@ public partial class WeaponUpgradation : MonoBehaviour {
     /// </summary>
     public void OnLeft()
     {
-        // The purchase, upgrade and fully-upgraded panels are hidden before the switch. The case
-        // below then only switches on what applies to the new weapon, so nothing carries over from
-        // the one shown before.
+        // As in OnRight, the purchase and fully-upgraded panels are hidden and the upgrade button
+        // shown before the switch. The case below then sets what applies to the new weapon, so
+        // nothing carries over from the one shown before.
         buyWeapon.SetActive(false);
 
         // The camera object must carry an AudioSource. PlayOneShot lets the click overlap any
         // sound already playing on it.
         cam.GetComponent<AudioSource>().PlayOneShot(clickSound);
 
-        buyUpgrade.SetActive(false);
+        buyUpgrade.SetActive(true);
         fullyUpgraded.SetActive(false);
         // "Rifle" holds the index of the weapon currently shown, across all four groups, not only
         // rifles.
         gunNumber = PlayerPrefs.GetInt("Rifle");
         // Stepping left lowers the index by one, e.g. 7 becomes 6. From 1 it becomes 0, and from 0
-        // it becomes -1. Such values match no case below, so only the panel hides above take
+        // it becomes -1. Such values match no case below, so only the panel resets above take
         // effect and the label, arrows and model stay as they were.
         gunNumber = gunNumber - 1;
         // The new index is saved before the switch, so it is stored even when it matches no case.
@@ -336,28 +336,9 @@ public partial class WeaponUpgradation : MonoBehaviour {
                         equiped.SetActive(false);
                         equip.SetActive(true);
                     }
-                    // Pistols, rifles and snipers have four stats: D, Bu, Ac and R. Each of the
-                    // four tests on its own shows the fully-upgraded panel when its stat is at 10.
-                    // So one stat at level 10 is enough, even if the others are lower.
-                    if (PlayerPrefs.GetInt("P1D") == 10)
-                    {
-                        buyUpgrade.SetActive(false);
-                        buyWeapon.SetActive(false);
-                        fullyUpgraded.SetActive(true);
-                    }
-                    if (PlayerPrefs.GetInt("P1Bu") == 10)
-                    {
-                        buyUpgrade.SetActive(false);
-                        buyWeapon.SetActive(false);
-                        fullyUpgraded.SetActive(true);
-                    }
-                    if (PlayerPrefs.GetInt("P1Ac") == 10)
-                    {
-                        buyUpgrade.SetActive(false);
-                        buyWeapon.SetActive(false);
-                        fullyUpgraded.SetActive(true);
-                    }
-                    if (PlayerPrefs.GetInt("P1R") == 10)
+                    // Pistols, rifles and snipers have four stats: D, Bu, Ac and R. The
+                    // fully-upgraded panel shows only when all four are at 10.
+                    if (PlayerPrefs.GetInt("P1D") == 10 && PlayerPrefs.GetInt("P1Bu") == 10 && PlayerPrefs.GetInt("P1Ac") == 10 && PlayerPrefs.GetInt("P1R") == 10)
                     {
                         buyUpgrade.SetActive(false);
                         buyWeapon.SetActive(false);
@@ -414,27 +395,8 @@ public partial class WeaponUpgradation : MonoBehaviour {
                         equiped.SetActive(false);
                         equip.SetActive(true);
                     }
-                    // The P2 keys are tested one at a time, and any one at 10 shows the
-                    // fully-upgraded panel.
-                    if (PlayerPrefs.GetInt("P2D") == 10)
-                    {
-                        buyUpgrade.SetActive(false);
-                        buyWeapon.SetActive(false);
-                        fullyUpgraded.SetActive(true);
-                    }
-                    if (PlayerPrefs.GetInt("P2Bu") == 10)
-                    {
-                        buyUpgrade.SetActive(false);
-                        buyWeapon.SetActive(false);
-                        fullyUpgraded.SetActive(true);
-                    }
-                    if (PlayerPrefs.GetInt("P2Ac") == 10)
-                    {
-                        buyUpgrade.SetActive(false);
-                        buyWeapon.SetActive(false);
-                        fullyUpgraded.SetActive(true);
-                    }
-                    if (PlayerPrefs.GetInt("P2R") == 10)
+                    // All four P2 keys at 10 show the fully-upgraded panel.
+                    if (PlayerPrefs.GetInt("P2D") == 10 && PlayerPrefs.GetInt("P2Bu") == 10 && PlayerPrefs.GetInt("P2Ac") == 10 && PlayerPrefs.GetInt("P2R") == 10)
                     {
                         buyUpgrade.SetActive(false);
                         buyWeapon.SetActive(false);
@@ -487,25 +449,7 @@ public partial class WeaponUpgradation : MonoBehaviour {
                         equiped.SetActive(false);
                         equip.SetActive(true);
                     }
-                    if (PlayerPrefs.GetInt("P3D") == 10)
-                    {
-                        buyUpgrade.SetActive(false);
-                        buyWeapon.SetActive(false);
-                        fullyUpgraded.SetActive(true);
-                    }
-                    if (PlayerPrefs.GetInt("P3Bu") == 10)
-                    {
-                        buyUpgrade.SetActive(false);
-                        buyWeapon.SetActive(false);
-                        fullyUpgraded.SetActive(true);
-                    }
-                    if (PlayerPrefs.GetInt("P3Ac") == 10)
-                    {
-                        buyUpgrade.SetActive(false);
-                        buyWeapon.SetActive(false);
-                        fullyUpgraded.SetActive(true);
-                    }
-                    if (PlayerPrefs.GetInt("P3R") == 10)
+                    if (PlayerPrefs.GetInt("P3D") == 10 && PlayerPrefs.GetInt("P3Bu") == 10 && PlayerPrefs.GetInt("P3Ac") == 10 && PlayerPrefs.GetInt("P3R") == 10)
                     {
                         buyUpgrade.SetActive(false);
                         buyWeapon.SetActive(false);
@@ -559,25 +503,7 @@ public partial class WeaponUpgradation : MonoBehaviour {
                         equiped.SetActive(false);
                         equip.SetActive(true);
                     }
-                    if (PlayerPrefs.GetInt("P4D") == 10)
-                    {
-                        buyUpgrade.SetActive(false);
-                        buyWeapon.SetActive(false);
-                        fullyUpgraded.SetActive(true);
-                    }
-                    if (PlayerPrefs.GetInt("P4Bu") == 10)
-                    {
-                        buyUpgrade.SetActive(false);
-                        buyWeapon.SetActive(false);
-                        fullyUpgraded.SetActive(true);
-                    }
-                    if (PlayerPrefs.GetInt("P4Ac") == 10)
-                    {
-                        buyUpgrade.SetActive(false);
-                        buyWeapon.SetActive(false);
-                        fullyUpgraded.SetActive(true);
-                    }
-                    if (PlayerPrefs.GetInt("P4R") == 10)
+                    if (PlayerPrefs.GetInt("P4D") == 10 && PlayerPrefs.GetInt("P4Bu") == 10 && PlayerPrefs.GetInt("P4Ac") == 10 && PlayerPrefs.GetInt("P4R") == 10)
                     {
                         buyUpgrade.SetActive(false);
                         buyWeapon.SetActive(false);
@@ -630,25 +556,7 @@ public partial class WeaponUpgradation : MonoBehaviour {
                         equiped.SetActive(false);
                         equip.SetActive(true);
                     }
-                    if (PlayerPrefs.GetInt("P5D") == 10)
-                    {
-                        buyUpgrade.SetActive(false);
-                        buyWeapon.SetActive(false);
-                        fullyUpgraded.SetActive(true);
-                    }
-                    if (PlayerPrefs.GetInt("P5Bu") == 10)
-                    {
-                        buyUpgrade.SetActive(false);
-                        buyWeapon.SetActive(false);
-                        fullyUpgraded.SetActive(true);
-                    }
-                    if (PlayerPrefs.GetInt("P5Ac") == 10)
-                    {
-                        buyUpgrade.SetActive(false);
-                        buyWeapon.SetActive(false);
-                        fullyUpgraded.SetActive(true);
-                    }
-                    if (PlayerPrefs.GetInt("P5R") == 10)
+                    if (PlayerPrefs.GetInt("P5D") == 10 && PlayerPrefs.GetInt("P5Bu") == 10 && PlayerPrefs.GetInt("P5Ac") == 10 && PlayerPrefs.GetInt("P5R") == 10)
                     {
                         buyUpgrade.SetActive(false);
                         buyWeapon.SetActive(false);
@@ -703,26 +611,8 @@ public partial class WeaponUpgradation : MonoBehaviour {
                         equiped.SetActive(false);
                         equip.SetActive(true);
                     }
-                    // Any of the four R1 stats at 10 shows the fully-upgraded panel.
-                    if (PlayerPrefs.GetInt("R1D") == 10)
-                    {
-                        buyUpgrade.SetActive(false);
-                        buyWeapon.SetActive(false);
-                        fullyUpgraded.SetActive(true);
-                    }
-                    if (PlayerPrefs.GetInt("R1Bu") == 10)
-                    {
-                        buyUpgrade.SetActive(false);
-                        buyWeapon.SetActive(false);
-                        fullyUpgraded.SetActive(true);
-                    }
-                    if (PlayerPrefs.GetInt("R1Ac") == 10)
-                    {
-                        buyUpgrade.SetActive(false);
-                        buyWeapon.SetActive(false);
-                        fullyUpgraded.SetActive(true);
-                    }
-                    if (PlayerPrefs.GetInt("R1R") == 10)
+                    // All four R1 stats at 10 show the fully-upgraded panel.
+                    if (PlayerPrefs.GetInt("R1D") == 10 && PlayerPrefs.GetInt("R1Bu") == 10 && PlayerPrefs.GetInt("R1Ac") == 10 && PlayerPrefs.GetInt("R1R") == 10)
                     {
                         buyUpgrade.SetActive(false);
                         buyWeapon.SetActive(false);
@@ -763,25 +653,7 @@ public partial class WeaponUpgradation : MonoBehaviour {
                         equiped.SetActive(false);
                         equip.SetActive(true);
                     }
-                    if (PlayerPrefs.GetInt("R2D") == 10)
-                    {
-                        buyUpgrade.SetActive(false);
-                        buyWeapon.SetActive(false);
-                        fullyUpgraded.SetActive(true);
-                    }
-                    if (PlayerPrefs.GetInt("R2Bu") == 10)
-                    {
-                        buyUpgrade.SetActive(false);
-                        buyWeapon.SetActive(false);
-                        fullyUpgraded.SetActive(true);
-                    }
-                    if (PlayerPrefs.GetInt("R2Ac") == 10)
-                    {
-                        buyUpgrade.SetActive(false);
-                        buyWeapon.SetActive(false);
-                        fullyUpgraded.SetActive(true);
-                    }
-                    if (PlayerPrefs.GetInt("R2R") == 10)
+                    if (PlayerPrefs.GetInt("R2D") == 10 && PlayerPrefs.GetInt("R2Bu") == 10 && PlayerPrefs.GetInt("R2Ac") == 10 && PlayerPrefs.GetInt("R2R") == 10)
                     {
                         buyUpgrade.SetActive(false);
                         buyWeapon.SetActive(false);
@@ -835,25 +707,7 @@ public partial class WeaponUpgradation : MonoBehaviour {
                         equiped.SetActive(false);
                         equip.SetActive(true);
                     }
-                    if (PlayerPrefs.GetInt("R3D") == 10)
-                    {
-                        buyUpgrade.SetActive(false);
-                        buyWeapon.SetActive(false);
-                        fullyUpgraded.SetActive(true);
-                    }
-                    if (PlayerPrefs.GetInt("R3Bu") == 10)
-                    {
-                        buyUpgrade.SetActive(false);
-                        buyWeapon.SetActive(false);
-                        fullyUpgraded.SetActive(true);
-                    }
-                    if (PlayerPrefs.GetInt("R3Ac") == 10)
-                    {
-                        buyUpgrade.SetActive(false);
-                        buyWeapon.SetActive(false);
-                        fullyUpgraded.SetActive(true);
-                    }
-                    if (PlayerPrefs.GetInt("R3R") == 10)
+                    if (PlayerPrefs.GetInt("R3D") == 10 && PlayerPrefs.GetInt("R3Bu") == 10 && PlayerPrefs.GetInt("R3Ac") == 10 && PlayerPrefs.GetInt("R3R") == 10)
                     {
                         buyUpgrade.SetActive(false);
                         buyWeapon.SetActive(false);
@@ -906,25 +760,7 @@ public partial class WeaponUpgradation : MonoBehaviour {
                         equiped.SetActive(false);
                         equip.SetActive(true);
                     }
-                    if (PlayerPrefs.GetInt("R4D") == 10)
-                    {
-                        buyUpgrade.SetActive(false);
-                        buyWeapon.SetActive(false);
-                        fullyUpgraded.SetActive(true);
-                    }
-                    if (PlayerPrefs.GetInt("R4Bu") == 10)
-                    {
-                        buyUpgrade.SetActive(false);
-                        buyWeapon.SetActive(false);
-                        fullyUpgraded.SetActive(true);
-                    }
-                    if (PlayerPrefs.GetInt("R4Ac") == 10)
-                    {
-                        buyUpgrade.SetActive(false);
-                        buyWeapon.SetActive(false);
-                        fullyUpgraded.SetActive(true);
-                    }
-                    if (PlayerPrefs.GetInt("R4R") == 10)
+                    if (PlayerPrefs.GetInt("R4D") == 10 && PlayerPrefs.GetInt("R4Bu") == 10 && PlayerPrefs.GetInt("R4Ac") == 10 && PlayerPrefs.GetInt("R4R") == 10)
                     {
                         buyUpgrade.SetActive(false);
                         buyWeapon.SetActive(false);
@@ -978,25 +814,7 @@ public partial class WeaponUpgradation : MonoBehaviour {
                         equiped.SetActive(false);
                         equip.SetActive(true);
                     }
-                    if (PlayerPrefs.GetInt("R5D") == 10)
-                    {
-                        buyUpgrade.SetActive(false);
-                        buyWeapon.SetActive(false);
-                        fullyUpgraded.SetActive(true);
-                    }
-                    if (PlayerPrefs.GetInt("R5Bu") == 10)
-                    {
-                        buyUpgrade.SetActive(false);
-                        buyWeapon.SetActive(false);
-                        fullyUpgraded.SetActive(true);
-                    }
-                    if (PlayerPrefs.GetInt("R5Ac") == 10)
-                    {
-                        buyUpgrade.SetActive(false);
-                        buyWeapon.SetActive(false);
-                        fullyUpgraded.SetActive(true);
-                    }
-                    if (PlayerPrefs.GetInt("R5R") == 10)
+                    if (PlayerPrefs.GetInt("R5D") == 10 && PlayerPrefs.GetInt("R5Bu") == 10 && PlayerPrefs.GetInt("R5Ac") == 10 && PlayerPrefs.GetInt("R5R") == 10)
                     {
                         buyUpgrade.SetActive(false);
                         buyWeapon.SetActive(false);
@@ -1052,27 +870,8 @@ public partial class WeaponUpgradation : MonoBehaviour {
                         equiped.SetActive(false);
                         equip.SetActive(true);
                     }
-                    // The four S1 stats are checked separately, and any one at 10 shows the
-                    // fully-upgraded panel.
-                    if (PlayerPrefs.GetInt("S1D") == 10)
-                    {
-                        buyUpgrade.SetActive(false);
-                        buyWeapon.SetActive(false);
-                        fullyUpgraded.SetActive(true);
-                    }
-                    if (PlayerPrefs.GetInt("S1Bu") == 10)
-                    {
-                        buyUpgrade.SetActive(false);
-                        buyWeapon.SetActive(false);
-                        fullyUpgraded.SetActive(true);
-                    }
-                    if (PlayerPrefs.GetInt("S1Ac") == 10)
-                    {
-                        buyUpgrade.SetActive(false);
-                        buyWeapon.SetActive(false);
-                        fullyUpgraded.SetActive(true);
-                    }
-                    if (PlayerPrefs.GetInt("S1R") == 10)
+                    // All four S1 stats at 10 show the fully-upgraded panel.
+                    if (PlayerPrefs.GetInt("S1D") == 10 && PlayerPrefs.GetInt("S1Bu") == 10 && PlayerPrefs.GetInt("S1Ac") == 10 && PlayerPrefs.GetInt("S1R") == 10)
                     {
                         buyUpgrade.SetActive(false);
                         buyWeapon.SetActive(false);
@@ -1126,25 +925,7 @@ public partial class WeaponUpgradation : MonoBehaviour {
                         equiped.SetActive(false);
                         equip.SetActive(true);
                     }
-                    if (PlayerPrefs.GetInt("S2D") == 10)
-                    {
-                        buyUpgrade.SetActive(false);
-                        buyWeapon.SetActive(false);
-                        fullyUpgraded.SetActive(true);
-                    }
-                    if (PlayerPrefs.GetInt("S2Bu") == 10)
-                    {
-                        buyUpgrade.SetActive(false);
-                        buyWeapon.SetActive(false);
-                        fullyUpgraded.SetActive(true);
-                    }
-                    if (PlayerPrefs.GetInt("S2Ac") == 10)
-                    {
-                        buyUpgrade.SetActive(false);
-                        buyWeapon.SetActive(false);
-                        fullyUpgraded.SetActive(true);
-                    }
-                    if (PlayerPrefs.GetInt("S2R") == 10)
+                    if (PlayerPrefs.GetInt("S2D") == 10 && PlayerPrefs.GetInt("S2Bu") == 10 && PlayerPrefs.GetInt("S2Ac") == 10 && PlayerPrefs.GetInt("S2R") == 10)
                     {
                         buyUpgrade.SetActive(false);
                         buyWeapon.SetActive(false);
@@ -1197,25 +978,7 @@ public partial class WeaponUpgradation : MonoBehaviour {
                         equiped.SetActive(false);
                         equip.SetActive(true);
                     }
-                    if (PlayerPrefs.GetInt("S3D") == 10)
-                    {
-                        buyUpgrade.SetActive(false);
-                        buyWeapon.SetActive(false);
-                        fullyUpgraded.SetActive(true);
-                    }
-                    if (PlayerPrefs.GetInt("S3Bu") == 10)
-                    {
-                        buyUpgrade.SetActive(false);
-                        buyWeapon.SetActive(false);
-                        fullyUpgraded.SetActive(true);
-                    }
-                    if (PlayerPrefs.GetInt("S3Ac") == 10)
-                    {
-                        buyUpgrade.SetActive(false);
-                        buyWeapon.SetActive(false);
-                        fullyUpgraded.SetActive(true);
-                    }
-                    if (PlayerPrefs.GetInt("S3R") == 10)
+                    if (PlayerPrefs.GetInt("S3D") == 10 && PlayerPrefs.GetInt("S3Bu") == 10 && PlayerPrefs.GetInt("S3Ac") == 10 && PlayerPrefs.GetInt("S3R") == 10)
                     {
                         buyUpgrade.SetActive(false);
                         buyWeapon.SetActive(false);
@@ -1268,25 +1031,7 @@ public partial class WeaponUpgradation : MonoBehaviour {
                         equiped.SetActive(false);
                         equip.SetActive(true);
                     }
-                    if (PlayerPrefs.GetInt("S4D") == 10)
-                    {
-                        buyUpgrade.SetActive(false);
-                        buyWeapon.SetActive(false);
-                        fullyUpgraded.SetActive(true);
-                    }
-                    if (PlayerPrefs.GetInt("S4Bu") == 10)
-                    {
-                        buyUpgrade.SetActive(false);
-                        buyWeapon.SetActive(false);
-                        fullyUpgraded.SetActive(true);
-                    }
-                    if (PlayerPrefs.GetInt("S4Ac") == 10)
-                    {
-                        buyUpgrade.SetActive(false);
-                        buyWeapon.SetActive(false);
-                        fullyUpgraded.SetActive(true);
-                    }
-                    if (PlayerPrefs.GetInt("S4R") == 10)
+                    if (PlayerPrefs.GetInt("S4D") == 10 && PlayerPrefs.GetInt("S4Bu") == 10 && PlayerPrefs.GetInt("S4Ac") == 10 && PlayerPrefs.GetInt("S4R") == 10)
                     {
                         buyUpgrade.SetActive(false);
                         buyWeapon.SetActive(false);
@@ -1339,25 +1084,7 @@ public partial class WeaponUpgradation : MonoBehaviour {
                         equiped.SetActive(false);
                         equip.SetActive(true);
                     }
-                    if (PlayerPrefs.GetInt("S5D") == 10)
-                    {
-                        buyUpgrade.SetActive(false);
-                        buyWeapon.SetActive(false);
-                        fullyUpgraded.SetActive(true);
-                    }
-                    if (PlayerPrefs.GetInt("S5Bu") == 10)
-                    {
-                        buyUpgrade.SetActive(false);
-                        buyWeapon.SetActive(false);
-                        fullyUpgraded.SetActive(true);
-                    }
-                    if (PlayerPrefs.GetInt("S5Ac") == 10)
-                    {
-                        buyUpgrade.SetActive(false);
-                        buyWeapon.SetActive(false);
-                        fullyUpgraded.SetActive(true);
-                    }
-                    if (PlayerPrefs.GetInt("S5R") == 10)
+                    if (PlayerPrefs.GetInt("S5D") == 10 && PlayerPrefs.GetInt("S5Bu") == 10 && PlayerPrefs.GetInt("S5Ac") == 10 && PlayerPrefs.GetInt("S5R") == 10)
                     {
                         buyUpgrade.SetActive(false);
                         buyWeapon.SetActive(false);

@@ -360,27 +360,8 @@ public partial class WeaponUpgradation : MonoBehaviour
 						equiped.SetActive(false);
 						equip.SetActive(true);
 					}
-					// All four checks set the same state, so any single stat at 10 is enough to
-					// show fullyUpgraded. The order of the checks does not change the result.
-					if (PlayerPrefs.GetInt("P1D") == 10)
-					{
-						buyUpgrade.SetActive(false);
-						buyWeapon.SetActive(false);
-						fullyUpgraded.SetActive(true);
-					}
-					if (PlayerPrefs.GetInt("P1Bu") == 10)
-					{
-						buyUpgrade.SetActive(false);
-						buyWeapon.SetActive(false);
-						fullyUpgraded.SetActive(true);
-					}
-					if (PlayerPrefs.GetInt("P1Ac") == 10)
-					{
-						buyUpgrade.SetActive(false);
-						buyWeapon.SetActive(false);
-						fullyUpgraded.SetActive(true);
-					}
-					if (PlayerPrefs.GetInt("P1R") == 10)
+					// fullyUpgraded shows only when all four stats are at 10.
+					if (PlayerPrefs.GetInt("P1D") == 10 && PlayerPrefs.GetInt("P1Bu") == 10 && PlayerPrefs.GetInt("P1Ac") == 10 && PlayerPrefs.GetInt("P1R") == 10)
 					{
 						buyUpgrade.SetActive(false);
 						buyWeapon.SetActive(false);
@@ -440,25 +421,7 @@ public partial class WeaponUpgradation : MonoBehaviour
 						equiped.SetActive(false);
 						equip.SetActive(true);
 					}
-					if (PlayerPrefs.GetInt("P2D") == 10)
-					{
-						buyUpgrade.SetActive(false);
-						buyWeapon.SetActive(false);
-						fullyUpgraded.SetActive(true);
-					}
-					if (PlayerPrefs.GetInt("P2Bu") == 10)
-					{
-						buyUpgrade.SetActive(false);
-						buyWeapon.SetActive(false);
-						fullyUpgraded.SetActive(true);
-					}
-					if (PlayerPrefs.GetInt("P2Ac") == 10)
-					{
-						buyUpgrade.SetActive(false);
-						buyWeapon.SetActive(false);
-						fullyUpgraded.SetActive(true);
-					}
-					if (PlayerPrefs.GetInt("P2R") == 10)
+					if (PlayerPrefs.GetInt("P2D") == 10 && PlayerPrefs.GetInt("P2Bu") == 10 && PlayerPrefs.GetInt("P2Ac") == 10 && PlayerPrefs.GetInt("P2R") == 10)
 					{
 						buyUpgrade.SetActive(false);
 						buyWeapon.SetActive(false);
@@ -516,25 +479,7 @@ public partial class WeaponUpgradation : MonoBehaviour
 						equiped.SetActive(false);
 						equip.SetActive(true);
 					}
-					if (PlayerPrefs.GetInt("P3D") == 10)
-					{
-						buyUpgrade.SetActive(false);
-						buyWeapon.SetActive(false);
-						fullyUpgraded.SetActive(true);
-					}
-					if (PlayerPrefs.GetInt("P3Bu") == 10)
-					{
-						buyUpgrade.SetActive(false);
-						buyWeapon.SetActive(false);
-						fullyUpgraded.SetActive(true);
-					}
-					if (PlayerPrefs.GetInt("P3Ac") == 10)
-					{
-						buyUpgrade.SetActive(false);
-						buyWeapon.SetActive(false);
-						fullyUpgraded.SetActive(true);
-					}
-					if (PlayerPrefs.GetInt("P3R") == 10)
+					if (PlayerPrefs.GetInt("P3D") == 10 && PlayerPrefs.GetInt("P3Bu") == 10 && PlayerPrefs.GetInt("P3Ac") == 10 && PlayerPrefs.GetInt("P3R") == 10)
 					{
 						buyUpgrade.SetActive(false);
 						buyWeapon.SetActive(false);
@@ -592,25 +537,7 @@ public partial class WeaponUpgradation : MonoBehaviour
 						equiped.SetActive(false);
 						equip.SetActive(true);
 					}
-					if (PlayerPrefs.GetInt("P4D") == 10)
-					{
-						buyUpgrade.SetActive(false);
-						buyWeapon.SetActive(false);
-						fullyUpgraded.SetActive(true);
-					}
-					if (PlayerPrefs.GetInt("P4Bu") == 10)
-					{
-						buyUpgrade.SetActive(false);
-						buyWeapon.SetActive(false);
-						fullyUpgraded.SetActive(true);
-					}
-					if (PlayerPrefs.GetInt("P4Ac") == 10)
-					{
-						buyUpgrade.SetActive(false);
-						buyWeapon.SetActive(false);
-						fullyUpgraded.SetActive(true);
-					}
-					if (PlayerPrefs.GetInt("P4R") == 10)
+					if (PlayerPrefs.GetInt("P4D") == 10 && PlayerPrefs.GetInt("P4Bu") == 10 && PlayerPrefs.GetInt("P4Ac") == 10 && PlayerPrefs.GetInt("P4R") == 10)
 					{
 						buyUpgrade.SetActive(false);
 						buyWeapon.SetActive(false);
@@ -668,25 +595,7 @@ public partial class WeaponUpgradation : MonoBehaviour
 						equiped.SetActive(false);
 						equip.SetActive(true);
 					}
-					if (PlayerPrefs.GetInt("P5D") == 10)
-					{
-						buyUpgrade.SetActive(false);
-						buyWeapon.SetActive(false);
-						fullyUpgraded.SetActive(true);
-					}
-					if (PlayerPrefs.GetInt("P5Bu") == 10)
-					{
-						buyUpgrade.SetActive(false);
-						buyWeapon.SetActive(false);
-						fullyUpgraded.SetActive(true);
-					}
-					if (PlayerPrefs.GetInt("P5Ac") == 10)
-					{
-						buyUpgrade.SetActive(false);
-						buyWeapon.SetActive(false);
-						fullyUpgraded.SetActive(true);
-					}
-					if (PlayerPrefs.GetInt("P5R") == 10)
+					if (PlayerPrefs.GetInt("P5D") == 10 && PlayerPrefs.GetInt("P5Bu") == 10 && PlayerPrefs.GetInt("P5Ac") == 10 && PlayerPrefs.GetInt("P5R") == 10)
 					{
 						buyUpgrade.SetActive(false);
 						buyWeapon.SetActive(false);
@@ -723,7 +632,7 @@ public partial class WeaponUpgradation : MonoBehaviour
 				right.SetActive(true);
 				// This position has no ownership check. The model, equip controls and all four
 				// bars are always shown. buyWeapon stays hidden from the reset above, and
-				// buyUpgrade stays shown unless a level is at 10.
+				// buyUpgrade stays shown unless all four levels are at 10.
 				for (int i = 0; i < 20; i++)
 				{
 					if (i == 10)
@@ -747,25 +656,7 @@ public partial class WeaponUpgradation : MonoBehaviour
 					equiped.SetActive(false);
 					equip.SetActive(true);
 				}
-				if (PlayerPrefs.GetInt("R1D") == 10)
-				{
-					buyUpgrade.SetActive(false);
-					buyWeapon.SetActive(false);
-					fullyUpgraded.SetActive(true);
-				}
-				if (PlayerPrefs.GetInt("R1Bu") == 10)
-				{
-					buyUpgrade.SetActive(false);
-					buyWeapon.SetActive(false);
-					fullyUpgraded.SetActive(true);
-				}
-				if (PlayerPrefs.GetInt("R1Ac") == 10)
-				{
-					buyUpgrade.SetActive(false);
-					buyWeapon.SetActive(false);
-					fullyUpgraded.SetActive(true);
-				}
-				if (PlayerPrefs.GetInt("R1R") == 10)
+				if (PlayerPrefs.GetInt("R1D") == 10 && PlayerPrefs.GetInt("R1Bu") == 10 && PlayerPrefs.GetInt("R1Ac") == 10 && PlayerPrefs.GetInt("R1R") == 10)
 				{
 					buyUpgrade.SetActive(false);
 					buyWeapon.SetActive(false);
@@ -805,25 +696,7 @@ public partial class WeaponUpgradation : MonoBehaviour
 						equiped.SetActive(false);
 						equip.SetActive(true);
 					}
-					if (PlayerPrefs.GetInt("R2D") == 10)
-					{
-						buyUpgrade.SetActive(false);
-						buyWeapon.SetActive(false);
-						fullyUpgraded.SetActive(true);
-					}
-					if (PlayerPrefs.GetInt("R2Bu") == 10)
-					{
-						buyUpgrade.SetActive(false);
-						buyWeapon.SetActive(false);
-						fullyUpgraded.SetActive(true);
-					}
-					if (PlayerPrefs.GetInt("R2Ac") == 10)
-					{
-						buyUpgrade.SetActive(false);
-						buyWeapon.SetActive(false);
-						fullyUpgraded.SetActive(true);
-					}
-					if (PlayerPrefs.GetInt("R2R") == 10)
+					if (PlayerPrefs.GetInt("R2D") == 10 && PlayerPrefs.GetInt("R2Bu") == 10 && PlayerPrefs.GetInt("R2Ac") == 10 && PlayerPrefs.GetInt("R2R") == 10)
 					{
 						buyUpgrade.SetActive(false);
 						buyWeapon.SetActive(false);
@@ -881,25 +754,7 @@ public partial class WeaponUpgradation : MonoBehaviour
 						equiped.SetActive(false);
 						equip.SetActive(true);
 					}
-					if (PlayerPrefs.GetInt("R3D") == 10)
-					{
-						buyUpgrade.SetActive(false);
-						buyWeapon.SetActive(false);
-						fullyUpgraded.SetActive(true);
-					}
-					if (PlayerPrefs.GetInt("R3Bu") == 10)
-					{
-						buyUpgrade.SetActive(false);
-						buyWeapon.SetActive(false);
-						fullyUpgraded.SetActive(true);
-					}
-					if (PlayerPrefs.GetInt("R3Ac") == 10)
-					{
-						buyUpgrade.SetActive(false);
-						buyWeapon.SetActive(false);
-						fullyUpgraded.SetActive(true);
-					}
-					if (PlayerPrefs.GetInt("R3R") == 10)
+					if (PlayerPrefs.GetInt("R3D") == 10 && PlayerPrefs.GetInt("R3Bu") == 10 && PlayerPrefs.GetInt("R3Ac") == 10 && PlayerPrefs.GetInt("R3R") == 10)
 					{
 						buyUpgrade.SetActive(false);
 						buyWeapon.SetActive(false);
@@ -957,25 +812,7 @@ public partial class WeaponUpgradation : MonoBehaviour
 						equiped.SetActive(false);
 						equip.SetActive(true);
 					}
-					if (PlayerPrefs.GetInt("R4D") == 10)
-					{
-						buyUpgrade.SetActive(false);
-						buyWeapon.SetActive(false);
-						fullyUpgraded.SetActive(true);
-					}
-					if (PlayerPrefs.GetInt("R4Bu") == 10)
-					{
-						buyUpgrade.SetActive(false);
-						buyWeapon.SetActive(false);
-						fullyUpgraded.SetActive(true);
-					}
-					if (PlayerPrefs.GetInt("R4Ac") == 10)
-					{
-						buyUpgrade.SetActive(false);
-						buyWeapon.SetActive(false);
-						fullyUpgraded.SetActive(true);
-					}
-					if (PlayerPrefs.GetInt("R4R") == 10)
+					if (PlayerPrefs.GetInt("R4D") == 10 && PlayerPrefs.GetInt("R4Bu") == 10 && PlayerPrefs.GetInt("R4Ac") == 10 && PlayerPrefs.GetInt("R4R") == 10)
 					{
 						buyUpgrade.SetActive(false);
 						buyWeapon.SetActive(false);
@@ -1033,25 +870,7 @@ public partial class WeaponUpgradation : MonoBehaviour
 						equiped.SetActive(false);
 						equip.SetActive(true);
 					}
-					if (PlayerPrefs.GetInt("R5D") == 10)
-					{
-						buyUpgrade.SetActive(false);
-						buyWeapon.SetActive(false);
-						fullyUpgraded.SetActive(true);
-					}
-					if (PlayerPrefs.GetInt("R5Bu") == 10)
-					{
-						buyUpgrade.SetActive(false);
-						buyWeapon.SetActive(false);
-						fullyUpgraded.SetActive(true);
-					}
-					if (PlayerPrefs.GetInt("R5Ac") == 10)
-					{
-						buyUpgrade.SetActive(false);
-						buyWeapon.SetActive(false);
-						fullyUpgraded.SetActive(true);
-					}
-					if (PlayerPrefs.GetInt("R5R") == 10)
+					if (PlayerPrefs.GetInt("R5D") == 10 && PlayerPrefs.GetInt("R5Bu") == 10 && PlayerPrefs.GetInt("R5Ac") == 10 && PlayerPrefs.GetInt("R5R") == 10)
 					{
 						buyUpgrade.SetActive(false);
 						buyWeapon.SetActive(false);
@@ -1111,25 +930,7 @@ public partial class WeaponUpgradation : MonoBehaviour
 						equiped.SetActive(false);
 						equip.SetActive(true);
 					}
-					if (PlayerPrefs.GetInt("S1D") == 10)
-					{
-						buyUpgrade.SetActive(false);
-						buyWeapon.SetActive(false);
-						fullyUpgraded.SetActive(true);
-					}
-					if (PlayerPrefs.GetInt("S1Bu") == 10)
-					{
-						buyUpgrade.SetActive(false);
-						buyWeapon.SetActive(false);
-						fullyUpgraded.SetActive(true);
-					}
-					if (PlayerPrefs.GetInt("S1Ac") == 10)
-					{
-						buyUpgrade.SetActive(false);
-						buyWeapon.SetActive(false);
-						fullyUpgraded.SetActive(true);
-					}
-					if (PlayerPrefs.GetInt("S1R") == 10)
+					if (PlayerPrefs.GetInt("S1D") == 10 && PlayerPrefs.GetInt("S1Bu") == 10 && PlayerPrefs.GetInt("S1Ac") == 10 && PlayerPrefs.GetInt("S1R") == 10)
 					{
 						buyUpgrade.SetActive(false);
 						buyWeapon.SetActive(false);
@@ -1187,25 +988,7 @@ public partial class WeaponUpgradation : MonoBehaviour
 						equiped.SetActive(false);
 						equip.SetActive(true);
 					}
-					if (PlayerPrefs.GetInt("S2D") == 10)
-					{
-						buyUpgrade.SetActive(false);
-						buyWeapon.SetActive(false);
-						fullyUpgraded.SetActive(true);
-					}
-					if (PlayerPrefs.GetInt("S2Bu") == 10)
-					{
-						buyUpgrade.SetActive(false);
-						buyWeapon.SetActive(false);
-						fullyUpgraded.SetActive(true);
-					}
-					if (PlayerPrefs.GetInt("S2Ac") == 10)
-					{
-						buyUpgrade.SetActive(false);
-						buyWeapon.SetActive(false);
-						fullyUpgraded.SetActive(true);
-					}
-					if (PlayerPrefs.GetInt("S2R") == 10)
+					if (PlayerPrefs.GetInt("S2D") == 10 && PlayerPrefs.GetInt("S2Bu") == 10 && PlayerPrefs.GetInt("S2Ac") == 10 && PlayerPrefs.GetInt("S2R") == 10)
 					{
 						buyUpgrade.SetActive(false);
 						buyWeapon.SetActive(false);
@@ -1263,25 +1046,7 @@ public partial class WeaponUpgradation : MonoBehaviour
 						equiped.SetActive(false);
 						equip.SetActive(true);
 					}
-					if (PlayerPrefs.GetInt("S3D") == 10)
-					{
-						buyUpgrade.SetActive(false);
-						buyWeapon.SetActive(false);
-						fullyUpgraded.SetActive(true);
-					}
-					if (PlayerPrefs.GetInt("S3Bu") == 10)
-					{
-						buyUpgrade.SetActive(false);
-						buyWeapon.SetActive(false);
-						fullyUpgraded.SetActive(true);
-					}
-					if (PlayerPrefs.GetInt("S3Ac") == 10)
-					{
-						buyUpgrade.SetActive(false);
-						buyWeapon.SetActive(false);
-						fullyUpgraded.SetActive(true);
-					}
-					if (PlayerPrefs.GetInt("S3R") == 10)
+					if (PlayerPrefs.GetInt("S3D") == 10 && PlayerPrefs.GetInt("S3Bu") == 10 && PlayerPrefs.GetInt("S3Ac") == 10 && PlayerPrefs.GetInt("S3R") == 10)
 					{
 						buyUpgrade.SetActive(false);
 						buyWeapon.SetActive(false);
@@ -1339,25 +1104,7 @@ public partial class WeaponUpgradation : MonoBehaviour
 						equiped.SetActive(false);
 						equip.SetActive(true);
 					}
-					if (PlayerPrefs.GetInt("S4D") == 10)
-					{
-						buyUpgrade.SetActive(false);
-						buyWeapon.SetActive(false);
-						fullyUpgraded.SetActive(true);
-					}
-					if (PlayerPrefs.GetInt("S4Bu") == 10)
-					{
-						buyUpgrade.SetActive(false);
-						buyWeapon.SetActive(false);
-						fullyUpgraded.SetActive(true);
-					}
-					if (PlayerPrefs.GetInt("S4Ac") == 10)
-					{
-						buyUpgrade.SetActive(false);
-						buyWeapon.SetActive(false);
-						fullyUpgraded.SetActive(true);
-					}
-					if (PlayerPrefs.GetInt("S4R") == 10)
+					if (PlayerPrefs.GetInt("S4D") == 10 && PlayerPrefs.GetInt("S4Bu") == 10 && PlayerPrefs.GetInt("S4Ac") == 10 && PlayerPrefs.GetInt("S4R") == 10)
 					{
 						buyUpgrade.SetActive(false);
 						buyWeapon.SetActive(false);
@@ -1415,25 +1162,7 @@ public partial class WeaponUpgradation : MonoBehaviour
 						equiped.SetActive(false);
 						equip.SetActive(true);
 					}
-					if (PlayerPrefs.GetInt("S5D") == 10)
-					{
-						buyUpgrade.SetActive(false);
-						buyWeapon.SetActive(false);
-						fullyUpgraded.SetActive(true);
-					}
-					if (PlayerPrefs.GetInt("S5Bu") == 10)
-					{
-						buyUpgrade.SetActive(false);
-						buyWeapon.SetActive(false);
-						fullyUpgraded.SetActive(true);
-					}
-					if (PlayerPrefs.GetInt("S5Ac") == 10)
-					{
-						buyUpgrade.SetActive(false);
-						buyWeapon.SetActive(false);
-						fullyUpgraded.SetActive(true);
-					}
-					if (PlayerPrefs.GetInt("S5R") == 10)
+					if (PlayerPrefs.GetInt("S5D") == 10 && PlayerPrefs.GetInt("S5Bu") == 10 && PlayerPrefs.GetInt("S5Ac") == 10 && PlayerPrefs.GetInt("S5R") == 10)
 					{
 						buyUpgrade.SetActive(false);
 						buyWeapon.SetActive(false);

@@ -1,5 +1,5 @@
 // A stand-in for the Unity engine, not Unity: the scene, GameObject, components, MonoBehaviour with
-// OnEnable/Start/Update/LateUpdate, coroutines and InvokeRepeating, driven frame by frame by a host program.
+// OnEnable/Start/Update/LateUpdate/OnDestroy, coroutines and InvokeRepeating, driven frame by frame by a host program.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -25,6 +25,7 @@ namespace UnityEngine
 	{
 		public string tag = "Untagged";
 		public bool activeSelf { get; private set; } = true;
+		internal bool destroyed;
 		public readonly Transform transform;
 		readonly List<Component> components = new List<Component>();
 
@@ -47,6 +48,7 @@ namespace UnityEngine
 		// As in Unity, an object that becomes active in the hierarchy calls OnEnable on its active scripts and its children's.
 		public void SetActive(bool value)
 		{
+			if (destroyed) throw new MissingReferenceException("The object of type 'GameObject' has been destroyed but you are still trying to access it.");
 			bool was = activeInHierarchy;
 			activeSelf = value;
 			if (!was && activeInHierarchy) Engine.Enable(this);
@@ -186,6 +188,11 @@ namespace UnityEngine
 		}
 	}
 
+	public class MissingReferenceException : Exception
+	{
+		public MissingReferenceException(string message) : base(message) { }
+	}
+
 	public class Coroutine { }
 	public class YieldInstruction { }
 	public class WaitForEndOfFrame : YieldInstruction { }
@@ -219,8 +226,11 @@ namespace UnityEngine
 
 		public static Action sceneLoaded;
 
+		// As in Unity, loading a scene destroys the old one: its started scripts get OnDestroy, and its objects can no longer be switched.
 		public static void LoadScene(int buildIndex)
 		{
+			foreach (MonoBehaviour script in Scripts()) if (script.started) Call(script, "OnDestroy");
+			foreach (GameObject o in objects) o.destroyed = true;
 			objects = new List<GameObject>();
 			loadedScene = buildIndex;
 			pendingScene = -1;
@@ -229,10 +239,11 @@ namespace UnityEngine
 			if (sceneLoaded != null) sceneLoaded();
 		}
 
-		/// <summary>Clears what outlives a scene: prefs, time, volume, records and the ad SDKs' state.</summary>
+		/// <summary>Clears what outlives a scene: prefs, the scene, time, volume, records and the ad SDKs' state.</summary>
 		public static void Reset()
 		{
 			PlayerPrefs.DeleteAll();
+			objects = new List<GameObject>();
 			Time.timeScale = 1;
 			Time.time = 0;
 			Time.frameCount = 0;

@@ -123,6 +123,7 @@ public class MenuTests
 	public void DaySevenGivesTheRifleAndStartsTheCycleAgain()
 	{
 		Game game = Start("startReward", -1, "day1", -1, "day6", -1, "day7", 1);
+		Assert.True(game.On("MainMenuUI.awardedButton[0]") && game.On("MainMenuUI.awardedButton[5]"));
 		game.Do("tap MainMenuUI.DailyReward");
 		Assert.True(game.On("MainMenuUI.weapon"));
 		game.Do("tap MainMenuUI.DailyRewardCollect");
@@ -276,6 +277,9 @@ public class MenuTests
 		game.Do("tap MissionController.OnStart", "wait 2");
 		Assert.Equal(4, Int("energy"));
 		Assert.False(game.On("LoadingController"));
+		Assert.True(game.On("MissionController.energyBuy"));
+		game.Do("tap MissionController.OnCashBuy", "tap MissionController.OnGoldBuy");
+		Assert.True(game.On("MissionController.cashBuy") && game.On("MissionController.goldBuy"));
 	}
 
 	[Fact]
@@ -314,6 +318,7 @@ public class MenuTests
 		Game game = Start("InGame", 1, coin, balance - 1);
 		game.Do("tap MissionController." + buy);
 		Assert.False(game.On("MissionController.permissionPanel"));
+		Assert.True(game.On(coin == "silver" ? "MissionController.cashBuy" : "MissionController.goldBuy"));
 		PlayerPrefs.SetInt(coin, balance);
 		game.Do("tap MissionController." + buy);
 		Assert.True(game.On("MissionController.permissionPanel"));
@@ -356,6 +361,11 @@ public class MenuTests
 		Game game = Start("silver", 99, "gold", 99);
 		game.Do("tap MainMenuUI.OnShop", "tap WeaponController.Knife2Buy", "tap WeaponController.Knife3Buy", "tap WeaponController.FresherPackage");
 		Assert.False(game.On("WeaponController.permissionPanel"));
+		Assert.True(game.On("WeaponController.silverPanel") && game.On("WeaponController.goldPanel"));
+		game.Object("WeaponController.silverPanel").SetActive(false);
+		game.Object("WeaponController.goldPanel").SetActive(false);
+		game.Do("tap WeaponController.OnCashBuy", "tap WeaponController.OnGoldBuy");
+		Assert.True(game.On("WeaponController.silverPanel") && game.On("WeaponController.goldPanel"));
 		Assert.Equal(99, Int("silver"));
 		Assert.Equal(0, Int("knife2") + Int("knife3") + Int("Package"));
 	}
@@ -368,6 +378,11 @@ public class MenuTests
 		game.Do("tap WeaponController.FresherPackage", "tap WeaponController.OnYesPer");
 		Assert.Equal(100, Int("silver"));
 		Assert.Equal(0, Int("gold"));
+		game.Do("tap WeaponController.Knife2Buy", "tap WeaponController.OnYesPer");
+		Assert.Equal(0, Int("silver"));
+		Assert.Equal(0, Int("gold"));
+		game.Do("tap WeaponController.OnCollectPackage");
+		Assert.Equal(50, Int("gernade"));
 	}
 
 	[Fact]
@@ -407,6 +422,7 @@ public class MenuTests
 		Game game = Start("pri", -1, "pistol1", 1, "2ndOne", 1, "P1D", 4, "P1Ac", 10);
 		game.Do("tap MainMenuUI.OnShop", "tap WeaponController.Pistol1Upgrade");
 		Assert.Equal("alfa combat", game.Text("WeaponUpgradation.GunName"));
+		Assert.False(game.On("WeaponUpgradation.fullyUpgraded"));
 		Assert.Equal(0.4f, game.Find<WeaponUpgradation>().damageBar.fillAmount, 3);
 		Assert.True(game.On("WeaponUpgradation.weapons[5]") && game.On("WeaponUpgradation.equiped"));
 		Assert.False(game.On("WeaponUpgradation.left"));
@@ -427,12 +443,13 @@ public class MenuTests
 	[Fact]
 	public void UpgradeArrowsStayInsideTheClass()
 	{
-		Game game = Start("InGame", 1, "pri", -1, "1stOne", 5);
+		Game game = Start("InGame", 1, "pri", -1, "1stOne", 5, "knife4", 1, "K4D", 3);
 		game.Do("tap MissionController.OnFirstWeaponUp");
 		Assert.False(game.On("WeaponUpgradation.right"));
 		game.Do("tap WeaponUpgradation.OnLeft");
 		Assert.Equal(4, Int("Rifle"));
 		Assert.True(game.On("WeaponUpgradation.right") && game.On("WeaponUpgradation.left"));
+		Assert.True(game.On("WeaponUpgradation.buyUpgrade"));
 		game.Do("tap WeaponUpgradation.OnBack");
 		Assert.True(game.On("MissionController"));
 		Assert.Equal(-1, Int("MissionUp"));
@@ -455,7 +472,7 @@ public class MenuTests
 			string shown = prize == 1 || prize == 7 ? "health" : prize == 2 || prize == 5 || prize == 6 ? "gold" : prize == 4 ? "energy" : "gernade";
 			Assert.Equal(0, wheel.transform.eulerAngles.z % 45, 3);
 			Assert.True(game.On("SpinWheel." + shown));
-			game.Do("tap SpinWheel.OnCollect", "wait 1.1");
+			game.Do("tap SpinWheel.OnCollect", "tap SpinWheel.OnCollect", "wait 1.1");
 			Assert.Equal(shown == "gold" || shown == "energy" ? 5 : 1, Int(shown));
 			PlayerPrefs.SetInt(shown, 0);
 			Assert.False(game.On("SpinWheel.rewardPanel"));
@@ -476,6 +493,7 @@ public class MenuTests
 			foreach (string reward in new[] { "health", "gold", "gernade", "energy", "cash" }) game.Object("SpinWheel." + reward).SetActive(true);
 			game.Do("tap SpinWheel." + spin);
 			Assert.False(game.On("SpinWheel.health") || game.On("SpinWheel.gold") || game.On("SpinWheel.energy"));
+			game.Do("wait 7");
 		}
 	}
 
@@ -485,9 +503,17 @@ public class MenuTests
 		Game game = Start("gold", 14);
 		game.Do("tap MainMenuUI.OnSpin", "tap SpinWheel.OnGoldSpin");
 		Assert.False(game.On("SpinWheel.permissionPanel"));
+		Assert.True(game.On("SpinWheel.goldPanel"));
+		game.Object("SpinWheel.goldPanel").SetActive(false);
+		game.Do("tap SpinWheel.OnGold");
+		Assert.True(game.On("SpinWheel.goldPanel"));
 		PlayerPrefs.SetInt("gold", 15);
-		game.Do("tap SpinWheel.OnGoldSpin");
+		game.Do("tap SpinWheel.Spin", "tap SpinWheel.OnGoldSpin");
 		Assert.True(game.On("SpinWheel.permissionPanel"));
+		game.Do("tap SpinWheel.spinYesPer");
+		Assert.Equal(15, Int("gold"));
+		game.Do("wait 7", "tap SpinWheel.OnCollect", "wait 1.1");
+		PlayerPrefs.SetInt("gold", 15);
 		game.Do("tap SpinWheel.spinYesPer");
 		Assert.Equal(0, Int("gold"));
 		Assert.False(game.On("SpinWheel.permissionPanel"));
@@ -498,6 +524,8 @@ public class MenuTests
 	[Fact]
 	public void EnergyRefillsToFortyAfterAnHour()
 	{
+		Start("energy", 30, "energyTime", DateTime.Now.AddMinutes(-30).ToString());
+		Assert.StartsWith("00:29:", new Game().Text("EnergyTimer.time"));
 		Game game = Start("energy", 30, "silver", 70);
 		Assert.StartsWith("00:59:", game.Text("EnergyTimer.time"));
 		Assert.Equal("70", game.Text("EnergyTimer.cashCount"));
@@ -539,6 +567,9 @@ public class MenuTests
 		Assert.Equal(0, Int("silver"));
 		game.Do("tap RewardedVid.spinRewarded", "tap RewardedVid.OnCollection");
 		Assert.Equal(1, Int("spin"));
+		Engine.LoadScene(0);
+		game.Do("wait 0", "tap RewardedVid.goldRewarded");
+		Assert.True(game.On("RewardedVid.collectionPanel"));
 	}
 
 	[Theory]
