@@ -570,7 +570,7 @@ public class GameController : MonoBehaviour
                 // This adds to the running silver and gold totals. The label text on the win panel
                 // is set separately on the next lines.
                 PlayerPrefs.SetInt("silver", (PlayerPrefs.GetInt("silver")) + 100);
-                cash.text = "150";
+                cash.text = "100";
                 PlayerPrefs.SetInt("gold", (PlayerPrefs.GetInt("gold")) + 5);
                 gold.text = "5";
                 break;
@@ -590,7 +590,7 @@ public class GameController : MonoBehaviour
                     PlayerPrefs.SetInt("L2S3", 1);
                 }
                 PlayerPrefs.SetInt("silver", (PlayerPrefs.GetInt("silver")) + 120);
-                cash.text = "170";
+                cash.text = "120";
                 PlayerPrefs.SetInt("gold", (PlayerPrefs.GetInt("gold")) + 10);
                 gold.text = "7";
                 break;
@@ -1081,6 +1081,7 @@ public class GameController : MonoBehaviour
                 gold.text = "60";
                 break;
             case 30:
+                PlayerPrefs.SetInt("level30", 1);
                 PlayerPrefs.SetInt("L30S1", 1);//For unlocking next scene
                 if (healthP >= 60)
                 {
@@ -1251,8 +1252,8 @@ public class GameController : MonoBehaviour
             // This class sets healthInc but never clears it.
             healthInc = true;
             healthCount.text = PlayerPrefs.GetInt("health").ToString();
-            // health1 is set straight back to true, so health packs have no cooldown.
-            health1 = true;
+            // Waiter2 holds health1 false for two seconds, the health pack's cooldown.
+            StartCoroutine(Waiter2());
         }
     }
     public void OnGernade()

@@ -444,14 +444,14 @@ public class InGameUI : MonoBehaviour {
 		case 1:
 			PlayerPrefs.SetInt ("level1", 1);
 			PlayerPrefs.SetInt ("silver", PlayerPrefs.GetInt ("silver") + 100);
-			silver.text = 150.ToString ();
+			silver.text = 100.ToString ();
 			PlayerPrefs.SetInt ("gold", PlayerPrefs.GetInt ("gold") + 5);
 			gold.text = 5.ToString (); 
 			break;
 		case 2:
 			PlayerPrefs.SetInt ("level2", 1);
 			PlayerPrefs.SetInt ("silver", PlayerPrefs.GetInt ("silver") + 120);
-			silver.text = 170.ToString ();
+			silver.text = 120.ToString ();
 			PlayerPrefs.SetInt ("gold", PlayerPrefs.GetInt ("gold") + 10);
 			gold.text =7.ToString (); 
 			break;
