@@ -47,10 +47,8 @@ public class EnergyTimer : MonoBehaviour {
 		// The refill and countdown run only while energy is below 40. At 40 or more the clock
 		// shows 00:00:00.
 		if (PlayerPrefs.GetInt ("energy") < 40) {
-			string time1 = PlayerPrefs.GetString ("energyTime");
-					DateTime time2 = System.Convert.ToDateTime (time1);
-			DateTime time3 = DateTime.Now;
-			TimeSpan difference = time3.Subtract (time2);
+			DateTime windowStart = System.Convert.ToDateTime (PlayerPrefs.GetString ("energyTime"));
+			TimeSpan difference = DateTime.Now.Subtract (windowStart);
 			if(difference.TotalHours >= 1)
 			{
 				// Once an hour has passed, energy jumps straight to 40. On the next frame the else

@@ -8,20 +8,20 @@ public class FriendAnimations : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		// Needs an Animation component with clips named "walk" and "idle".
-		friendAnim = GetComponent (typeof(Animation)) as Animation;
+		friendAnim = GetComponent<Animation> ();
 		// Both coroutines start together, so "walk" plays at 5 seconds and "idle" replaces it at 6
 		// seconds, giving a one-second walk.
-		StartCoroutine (Anim1 ());
-		StartCoroutine (Anim4());
+		StartCoroutine (PlayWalk ());
+		StartCoroutine (PlayIdle());
 	}
 	
 
-	private IEnumerator Anim1(){
+	private IEnumerator PlayWalk(){
 
 		yield return new WaitForSeconds (5f);
 		friendAnim.Play ("walk");
 	}
-	private IEnumerator Anim4(){
+	private IEnumerator PlayIdle(){
 		
 		yield return new WaitForSeconds (6f);
 		friendAnim.Play ("idle");

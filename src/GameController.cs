@@ -83,9 +83,9 @@ public class GameController : MonoBehaviour
             RenderSettings.skybox = day;
             //Set Acitive Player
             Player1[0].SetActive(true);
-            // Waiter turns on the spawner at the end of this frame. By then the player object
+            // waitSpawner turns on the spawner at the end of this frame. By then the player object
             // chosen in the same block has been active for a frame.
-            StartCoroutine(Waiter());
+            StartCoroutine(waitSpawner());
             dayLight.SetActive(true);
             //Assign Total no of enemies
             PlayerPrefs.SetInt("TotalEnemies", 8);
@@ -94,7 +94,7 @@ public class GameController : MonoBehaviour
         if (levelNumber == 5)
         {
             RenderSettings.skybox = day;
-            StartCoroutine(Waiter());
+            StartCoroutine(waitSpawner());
             Player1[1].SetActive(true);
             dayLight.SetActive(true);
             PlayerPrefs.SetInt("TotalEnemies", 9);
@@ -103,7 +103,7 @@ public class GameController : MonoBehaviour
         if (levelNumber == 8)
         {
             RenderSettings.skybox = day;
-            StartCoroutine(Waiter());
+            StartCoroutine(waitSpawner());
             Player1[2].SetActive(true);
             dayLight.SetActive(true);
             PlayerPrefs.SetInt("TotalEnemies", 12);
@@ -112,7 +112,7 @@ public class GameController : MonoBehaviour
         if (levelNumber == 12)
         {
             RenderSettings.skybox = day;
-            StartCoroutine(Waiter());
+            StartCoroutine(waitSpawner());
             Player1[3].SetActive(true);
             dayLight.SetActive(true);
             PlayerPrefs.SetInt("TotalEnemies", 13);
@@ -121,7 +121,7 @@ public class GameController : MonoBehaviour
         if (levelNumber == 23)
         {
             RenderSettings.skybox = day;
-            StartCoroutine(Waiter());
+            StartCoroutine(waitSpawner());
             Player1[4].SetActive(true);
             dayLight.SetActive(true);
             PlayerPrefs.SetInt("TotalEnemies", 18);
@@ -130,7 +130,7 @@ public class GameController : MonoBehaviour
         if (levelNumber == 10)
         {
             RenderSettings.skybox = night;
-            StartCoroutine(Waiter());
+            StartCoroutine(waitSpawner());
             Player1[0].SetActive(true);
             nightLight.SetActive(true);
             roadblock1.SetActive(true);
@@ -139,7 +139,7 @@ public class GameController : MonoBehaviour
         if (levelNumber == 15)
         {
             RenderSettings.skybox = night;
-            StartCoroutine(Waiter());
+            StartCoroutine(waitSpawner());
             Player1[1].SetActive(true);
             nightLight.SetActive(true);
             roadblock1.SetActive(true);
@@ -148,7 +148,7 @@ public class GameController : MonoBehaviour
         if (levelNumber == 18)
         {
             RenderSettings.skybox = night;
-            StartCoroutine(Waiter());
+            StartCoroutine(waitSpawner());
             Player1[2].SetActive(true);
             nightLight.SetActive(true);
             roadblock2.SetActive(true);
@@ -157,7 +157,7 @@ public class GameController : MonoBehaviour
         if (levelNumber == 25)
         {
             RenderSettings.skybox = night;
-            StartCoroutine(Waiter());
+            StartCoroutine(waitSpawner());
             Player1[3].SetActive(true);
             nightLight.SetActive(true);
             roadblock2.SetActive(true);
@@ -166,7 +166,7 @@ public class GameController : MonoBehaviour
         if (levelNumber == 27)
         {
             RenderSettings.skybox = night;
-            StartCoroutine(Waiter());
+            StartCoroutine(waitSpawner());
             Player1[4].SetActive(true);
             nightLight.SetActive(true);
             roadblock2.SetActive(true);
@@ -175,7 +175,7 @@ public class GameController : MonoBehaviour
         if (levelNumber == 3)
         {
             RenderSettings.skybox = day;
-            StartCoroutine(Waiter());
+            StartCoroutine(waitSpawner());
             Player2[0].SetActive(true);
             dayLight1.SetActive(true);
             blockC2_1.SetActive(true);
@@ -184,7 +184,7 @@ public class GameController : MonoBehaviour
         if (levelNumber == 6)
         {
             RenderSettings.skybox = day;
-            StartCoroutine(Waiter());
+            StartCoroutine(waitSpawner());
             Player2[1].SetActive(true);
             dayLight1.SetActive(true);
             blockC2_2.SetActive(true);
@@ -193,7 +193,7 @@ public class GameController : MonoBehaviour
         if (levelNumber == 11)
         {
             RenderSettings.skybox = day;
-            StartCoroutine(Waiter());
+            StartCoroutine(waitSpawner());
             Player2[2].SetActive(true);
             dayLight1.SetActive(true);
             blockC2_3.SetActive(true);
@@ -202,7 +202,7 @@ public class GameController : MonoBehaviour
         if (levelNumber == 16)
         {
             RenderSettings.skybox = day;
-            StartCoroutine(Waiter());
+            StartCoroutine(waitSpawner());
             Player2[3].SetActive(true);
             dayLight1.SetActive(true);
             blockC2_4.SetActive(true);
@@ -211,7 +211,7 @@ public class GameController : MonoBehaviour
         if (levelNumber == 24)
         {
             RenderSettings.skybox = day;
-            StartCoroutine(Waiter());
+            StartCoroutine(waitSpawner());
             Player2[4].SetActive(true);
             dayLight1.SetActive(true);
             blockC2_2.SetActive(true);
@@ -220,7 +220,7 @@ public class GameController : MonoBehaviour
         if (levelNumber == 1)
         {
             RenderSettings.skybox = night;
-            StartCoroutine(Waiter());
+            StartCoroutine(waitSpawner());
             Player2[0].SetActive(true);
             nightLight1.SetActive(true);
             blockC2_1.SetActive(true);
@@ -230,7 +230,7 @@ public class GameController : MonoBehaviour
         {
             blockC2_2.SetActive(true);
             RenderSettings.skybox = night;
-            StartCoroutine(Waiter());
+            StartCoroutine(waitSpawner());
             Player2[1].SetActive(true);
             nightLight1.SetActive(true);
             PlayerPrefs.SetInt("TotalEnemies", 8);
@@ -239,7 +239,7 @@ public class GameController : MonoBehaviour
         {
             blockC2_3.SetActive(true);
             RenderSettings.skybox = night;
-            StartCoroutine(Waiter());
+            StartCoroutine(waitSpawner());
             Player2[2].SetActive(true);
             nightLight1.SetActive(true);
             PlayerPrefs.SetInt("TotalEnemies", 13);
@@ -248,7 +248,7 @@ public class GameController : MonoBehaviour
         {
             blockC2_4.SetActive(true);
             RenderSettings.skybox = night;
-            StartCoroutine(Waiter());
+            StartCoroutine(waitSpawner());
             Player2[3].SetActive(true);
             nightLight1.SetActive(true);
             PlayerPrefs.SetInt("TotalEnemies", 15);
@@ -257,7 +257,7 @@ public class GameController : MonoBehaviour
         {
             blockC2_2.SetActive(true);
             RenderSettings.skybox = night;
-            StartCoroutine(Waiter());
+            StartCoroutine(waitSpawner());
             Player2[4].SetActive(true);
             nightLight1.SetActive(true);
             PlayerPrefs.SetInt("TotalEnemies", 24);
@@ -266,7 +266,7 @@ public class GameController : MonoBehaviour
         {
             RenderSettings.skybox = day;
             dayLight3.SetActive(true);
-            StartCoroutine(Waiter());
+            StartCoroutine(waitSpawner());
             Player3[0].SetActive(true);
             blockC3_1.SetActive(true);
             PlayerPrefs.SetInt("TotalEnemies", 10);
@@ -275,7 +275,7 @@ public class GameController : MonoBehaviour
         {
             dayLight3.SetActive(true);
             RenderSettings.skybox = day;
-            StartCoroutine(Waiter());
+            StartCoroutine(waitSpawner());
             Player3[1].SetActive(true);
             blockC3_2.SetActive(true);
             PlayerPrefs.SetInt("TotalEnemies", 16);
@@ -284,7 +284,7 @@ public class GameController : MonoBehaviour
         {
             dayLight3.SetActive(true);
             RenderSettings.skybox = day;
-            StartCoroutine(Waiter());
+            StartCoroutine(waitSpawner());
             Player3[2].SetActive(true);
             blockC3_3.SetActive(true);
             PlayerPrefs.SetInt("TotalEnemies", 19);
@@ -293,7 +293,7 @@ public class GameController : MonoBehaviour
         {
             dayLight3.SetActive(true);
             RenderSettings.skybox = day;
-            StartCoroutine(Waiter());
+            StartCoroutine(waitSpawner());
             Player3[3].SetActive(true);
             blockC3_4.SetActive(true);
             PlayerPrefs.SetInt("TotalEnemies", 21);
@@ -302,7 +302,7 @@ public class GameController : MonoBehaviour
         {
             dayLight3.SetActive(true);
             RenderSettings.skybox = day;
-            StartCoroutine(Waiter());
+            StartCoroutine(waitSpawner());
             Player3[4].SetActive(true);
             blockC3_5.SetActive(true);
             PlayerPrefs.SetInt("TotalEnemies", 24);
@@ -310,7 +310,7 @@ public class GameController : MonoBehaviour
         if (levelNumber == 9)
         {
             RenderSettings.skybox = night;
-            StartCoroutine(Waiter());
+            StartCoroutine(waitSpawner());
             Player3[0].SetActive(true);
             blockC3_1.SetActive(true);
             PlayerPrefs.SetInt("TotalEnemies", 12);
@@ -318,7 +318,7 @@ public class GameController : MonoBehaviour
         if (levelNumber == 17)
         {
             RenderSettings.skybox = night;
-            StartCoroutine(Waiter());
+            StartCoroutine(waitSpawner());
             Player3[1].SetActive(true);
             blockC3_2.SetActive(true);
             PlayerPrefs.SetInt("TotalEnemies", 18);
@@ -326,7 +326,7 @@ public class GameController : MonoBehaviour
         if (levelNumber == 21)
         {
             RenderSettings.skybox = night;
-            StartCoroutine(Waiter());
+            StartCoroutine(waitSpawner());
             Player3[2].SetActive(true);
             blockC3_3.SetActive(true);
             PlayerPrefs.SetInt("TotalEnemies", 21);
@@ -334,7 +334,7 @@ public class GameController : MonoBehaviour
         if (levelNumber == 26)
         {
             RenderSettings.skybox = night;
-            StartCoroutine(Waiter());
+            StartCoroutine(waitSpawner());
             Player3[3].SetActive(true);
             blockC3_4.SetActive(true);
             PlayerPrefs.SetInt("TotalEnemies", 25);
@@ -342,7 +342,7 @@ public class GameController : MonoBehaviour
         if (levelNumber == 30)
         {
             RenderSettings.skybox = night;
-            StartCoroutine(Waiter());
+            StartCoroutine(waitSpawner());
             Player3[4].SetActive(true);
             blockC3_5.SetActive(true);
             PlayerPrefs.SetInt("TotalEnemies", 27);
@@ -1162,7 +1162,7 @@ public class GameController : MonoBehaviour
         gunChange.SetActive(true);
         fire = true;
     }
-    IEnumerator Waiter()
+    IEnumerator waitSpawner()
     {
         yield return new WaitForEndOfFrame();
         spawner.SetActive(true);
@@ -1172,7 +1172,7 @@ public class GameController : MonoBehaviour
     {
         yield return new WaitForEndOfFrame();
         // With timeScale at 0, WaitForSeconds coroutines also stall, because they run on scaled
-        // time. The spawner started by Waiter is already active, since it only waits for the end
+        // time. The spawner started by waitSpawner is already active, since it only waits for the end
         // of a frame.
         Time.timeScale = 0;
         tapStart.SetActive(true);
@@ -1185,16 +1185,16 @@ public class GameController : MonoBehaviour
     /// <summary>
     /// This gives grenades a two-second cooldown. OnGernade ignores taps while gernade1 is false.
     /// </summary>
-    IEnumerator Waiter1()
+    IEnumerator grenadeTimer()
     {
         gernade1 = false;
         yield return new WaitForSeconds(2.0f);
         gernade1 = true;
     }
     /// <summary>
-    /// This mirrors Waiter1 with the health1 gate.
+    /// This mirrors grenadeTimer with the health1 gate.
     /// </summary>
-    IEnumerator Waiter2()
+    IEnumerator healthTimer()
     {
         health1 = false;
         yield return new WaitForSeconds(2.0f);
@@ -1242,9 +1242,9 @@ public class GameController : MonoBehaviour
     {
         if (health1)
         {
-            int healther = PlayerPrefs.GetInt("health");
+            int stock = PlayerPrefs.GetInt("health");
             // An empty stock stops the method here, so healthInc is not raised.
-            if (healther == 0)
+            if (stock == 0)
             {
                 return;
             }
@@ -1252,8 +1252,8 @@ public class GameController : MonoBehaviour
             // This class sets healthInc but never clears it.
             healthInc = true;
             healthCount.text = PlayerPrefs.GetInt("health").ToString();
-            // Waiter2 holds health1 false for two seconds, the health pack's cooldown.
-            StartCoroutine(Waiter2());
+            // healthTimer holds health1 false for two seconds, the health pack's cooldown.
+            StartCoroutine(healthTimer());
         }
     }
     public void OnGernade()
@@ -1262,8 +1262,8 @@ public class GameController : MonoBehaviour
         {
             // With a stock of zero, the method returns before the count changes or the gernade
             // flag is set.
-            int healther = PlayerPrefs.GetInt("gernade");
-            if (healther == 0)
+            int stock = PlayerPrefs.GetInt("gernade");
+            if (stock == 0)
             {
                 return;
             }
@@ -1271,7 +1271,7 @@ public class GameController : MonoBehaviour
             // This class sets the gernade flag but never clears it.
             gernade = true;
             grenadeCount.text = PlayerPrefs.GetInt("gernade").ToString();
-            StartCoroutine(Waiter1());
+            StartCoroutine(grenadeTimer());
         }
     }
     public void OnFire()
@@ -1332,11 +1332,11 @@ public class GameController : MonoBehaviour
     public void OnPauseQuit()
     {
         // timeScale is global and outlives a scene load, so it is set to 1 before leaving.
-        // Otherwise the next scene would start frozen, and lodingWait's two-second wait would
+        // Otherwise the next scene would start frozen, and loadingWait's two-second wait would
         // never finish.
         Time.timeScale = 1;
         AudioListener.volume = 0;
-        StartCoroutine(lodingWait());
+        StartCoroutine(loadingWait());
     }
     public void OnPauseRestart()
     {
@@ -1344,7 +1344,7 @@ public class GameController : MonoBehaviour
         AudioListener.volume = 0;
         // InGame is a flag left for the scene at build index 0 to read after the reload.
         PlayerPrefs.SetInt("InGame", 1);
-        StartCoroutine(lodingWait());
+        StartCoroutine(loadingWait());
     }
     public void OnPauseCross()
     {
@@ -1355,7 +1355,7 @@ public class GameController : MonoBehaviour
     {
         AudioListener.volume = 0;
         PlayerPrefs.SetInt("InGame", 1);
-        StartCoroutine(lodingWait());
+        StartCoroutine(loadingWait());
     }
     public void OnWinNext()
     {
@@ -1422,12 +1422,12 @@ public class GameController : MonoBehaviour
             // level does not advance.
             PlayerPrefs.SetInt("InGameL", 1);
         }
-        StartCoroutine(lodingWait());
+        StartCoroutine(loadingWait());
     }
     /// <summary>
     /// This shows the loading panel, waits two seconds of scaled time, then loads build index 0.
     /// </summary>
-    IEnumerator lodingWait()
+    IEnumerator loadingWait()
     {
         panel.SetActive(true);
         Circle.SetActive(true);

@@ -53,7 +53,7 @@ public class InGameUI : MonoBehaviour {
 	int gernadeChecker;
 	public bool health1; 
 	public bool healthInc;
-	int healther;
+	int stock;
 	public bool bullet1;
 
 	/// <summary>
@@ -84,7 +84,7 @@ public class InGameUI : MonoBehaviour {
 		StartCoroutine (waitSpawner ());
 	if (PlayerPrefs.GetInt("ADSUNLOCK") != 1)
 		{
-			// This removes the "panel" native banner that lodingWait showed during the previous
+			// This removes the "panel" native banner that loadingWait showed during the previous
 			// load.
 			admob.Admob.Instance ().removeNativeBanner ("panel");
 		}
@@ -363,7 +363,7 @@ public class InGameUI : MonoBehaviour {
 		// The float casts keep the ratio fractional; with int division the bar would stay at 0
 		// until the goal is met. For example, 6 of 12 kills gives 0.5. The switch above must write
 		// TotalEnemies before this line, and EnemyKilled was reset to 0 in Start.
-		totalEnemeis.GetComponent<Slider> ().value = (float)PlayerPrefs.GetInt ("EnemyKilled") / (float)PlayerPrefs.GetInt ("TotalEnemies");
+		totalEnemeis.value = (float)PlayerPrefs.GetInt ("EnemyKilled") / (float)PlayerPrefs.GetInt ("TotalEnemies");
 		// The saved sensitivity is restored into the slider before Update starts writing the
 		// slider back every frame.
 		mouseSens.value = PlayerPrefs.GetFloat ("MouseSensitivity");
@@ -376,7 +376,7 @@ public class InGameUI : MonoBehaviour {
 		gernadeCount.text = PlayerPrefs.GetInt ("gernade").ToString();
 		healthCount.text = PlayerPrefs.GetInt ("health").ToString();
 		InjectionCount.text = PlayerPrefs.GetInt ("injection").ToString();
-		totalEnemeis.GetComponent<Slider> ().value = (float)PlayerPrefs.GetInt ("EnemyKilled") / (float)PlayerPrefs.GetInt ("TotalEnemies");
+		totalEnemeis.value = (float)PlayerPrefs.GetInt ("EnemyKilled") / (float)PlayerPrefs.GetInt ("TotalEnemies");
 
 		// The slider value is persisted every frame so it survives scene loads.
 		PlayerPrefs.SetFloat ("MouseSensitivity", mouseSens.value);
@@ -386,18 +386,18 @@ public class InGameUI : MonoBehaviour {
 		// goal still counts as a win.
 		if (PlayerPrefs.GetInt ("EnemyKilled") >= PlayerPrefs.GetInt ("TotalEnemies") && once) {
 			once = false;
-			StartCoroutine (waitWin ());
+			StartCoroutine (showWinLabel ());
 			StartCoroutine (rateUs ());
 			// The win sequence runs on staggered timers: label on at 2s, off at 2.99s, rewards and
 			// the rating prompt at 3s, win panel at 6s. The 2.99s keeps the label from overlapping
 			// the reward step.
+			StartCoroutine (hideWinLabel ());
 			StartCoroutine (winPanelScene ());
-			StartCoroutine (winPanelScene1 ());
 
 
 		}
 	}
-	IEnumerator waitWin()
+	IEnumerator showWinLabel()
 	{
 		yield return new WaitForSeconds (2);
 		winLabel.SetActive (true);
@@ -428,13 +428,13 @@ public class InGameUI : MonoBehaviour {
 		Time.timeScale = 1;
 	}
 
-	IEnumerator winPanelScene()
+	IEnumerator hideWinLabel()
 	{
 		yield return new WaitForSeconds (2.99f);
 		winLabel.SetActive (false);
 
 	}
-	IEnumerator winPanelScene1()
+	IEnumerator winPanelScene()
 	{
 		yield return new WaitForSeconds (3f);
 		// Adds this level's silver and gold to the stored totals and writes the level's completion
@@ -672,14 +672,14 @@ public class InGameUI : MonoBehaviour {
 			}
 		}
 	}
-	IEnumerator Waiter()
+	IEnumerator grenadeTimer()
 	{
 		yield return new WaitForSeconds (2.5f);
 		gernade1 = true;
 	}
 
 	/// <summary>
-	/// gernade1 acts as a cooldown. After a throw, further presses are ignored until Waiter re-arms
+	/// gernade1 acts as a cooldown. After a throw, further presses are ignored until grenadeTimer re-arms
 	/// it 2.5s later. The gernade flag is left set for whatever consumes it.
 	/// </summary>
 	public void OnGernade()
@@ -696,7 +696,7 @@ public class InGameUI : MonoBehaviour {
 
 			gernade = true;
 			gernadeCount.text = PlayerPrefs.GetInt ("gernade").ToString ();
-			StartCoroutine (Waiter ());
+			StartCoroutine (grenadeTimer ());
 		}
 	}
 
@@ -707,10 +707,10 @@ public class InGameUI : MonoBehaviour {
 	public void OnHealth()
 	{
 		if (health1) {
-			healther = PlayerPrefs.GetInt ("health");
+			stock = PlayerPrefs.GetInt ("health");
 
 			health1 = false;
-			if (healther == 0) {
+			if (stock == 0) {
 				return;
 			}
 			PlayerPrefs.SetInt ("health", PlayerPrefs.GetInt ("health") - 1);
@@ -755,16 +755,16 @@ public class InGameUI : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// bullet1 blocks another injection until bulletTimer re-arms it 10s later. healther is reused
+	/// bullet1 blocks another injection until bulletTimer re-arms it 10s later. stock is reused
 	/// here to hold the injection count.
 	/// </summary>
 	public void OnBulletTime()
 	{
 		if (bullet1) {
 			bullet1 = false;
-			healther = PlayerPrefs.GetInt ("injection");
+			stock = PlayerPrefs.GetInt ("injection");
 
-			if (healther == 0) {
+			if (stock == 0) {
 				return;
 			}
 
@@ -838,7 +838,7 @@ public class InGameUI : MonoBehaviour {
 		Time.timeScale = 1;
 		AudioListener.volume = 0;
 		PlayerPrefs.SetInt ("InGame", 1);
-		StartCoroutine (lodingWait ());
+		StartCoroutine (loadingWait ());
 	}
 
 	public void OnPuaseMain()
@@ -848,7 +848,7 @@ public class InGameUI : MonoBehaviour {
 		}
 		Time.timeScale = 1;
 		AudioListener.volume = 0;
-		StartCoroutine (lodingWait ());
+		StartCoroutine (loadingWait ());
 	}
 
 	/// <summary>
@@ -861,7 +861,7 @@ public class InGameUI : MonoBehaviour {
 		}
 		AudioListener.volume = 0;
 		PlayerPrefs.SetInt ("InGame", 1);
-		StartCoroutine (lodingWait ());
+		StartCoroutine (loadingWait ());
 	}
 
 	public void OnWinMain()
@@ -870,7 +870,7 @@ public class InGameUI : MonoBehaviour {
 			admob.Admob.Instance ().removeBanner ("defaultBanner");
 		}
 		AudioListener.volume = 0;
-		StartCoroutine (lodingWait ());
+		StartCoroutine (loadingWait ());
 	}
 
 	public void OnWinNext()
@@ -883,7 +883,7 @@ public class InGameUI : MonoBehaviour {
 		// LevelCount is what Start reads to pick the level. After level 30 it exceeds every case
 		// in Start's switch.
 		PlayerPrefs.SetInt ("LevelCount", PlayerPrefs.GetInt ("LevelCount") + 1);
-		StartCoroutine (lodingWait ());
+		StartCoroutine (loadingWait ());
 	}
 
 	public void Later()
@@ -908,7 +908,7 @@ public class InGameUI : MonoBehaviour {
 		}
 		Time.timeScale = 1;
 		AudioListener.volume = 0;
-		StartCoroutine (lodingWait ());
+		StartCoroutine (loadingWait ());
 	}
 
 	public void OnRetry()
@@ -922,14 +922,14 @@ public class InGameUI : MonoBehaviour {
 		PlayerPrefs.SetInt ("InGame", 1);
 		// Retry is the only exit that also sets FriendNeed.
 		PlayerPrefs.SetInt ("FriendNeed", 1);
-		StartCoroutine (lodingWait ());
+		StartCoroutine (loadingWait ());
 	}
 
 	/// <summary>
 	/// The 3-second wait uses scaled time, so callers set timeScale to 1 before starting this.
 	/// Otherwise a load from the paused state would never happen.
 	/// </summary>
-	IEnumerator lodingWait()
+	IEnumerator loadingWait()
 	{
 		if (PlayerPrefs.GetInt ("ADSUNLOCK") != 1) {
 			// This native banner is registered as "panel", the same name Start removes on the next

@@ -211,7 +211,7 @@ public class MainMenuUI : MonoBehaviour {
 
 	}
 	
-	IEnumerator fristTimeWait() {
+	IEnumerator firstTimeWait() {
 
 		// Hides the particles and the start reward panel 1.5 seconds after collection, so the
 		// effect can play first.
@@ -237,7 +237,7 @@ public class MainMenuUI : MonoBehaviour {
 		PlayerPrefs.SetInt("energy",85);
 		PlayerPrefs.SetInt("injection",5);
 
-		StartCoroutine (fristTimeWait ());
+		StartCoroutine (firstTimeWait ());
 
 
 	}

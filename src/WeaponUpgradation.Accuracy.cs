@@ -29,13 +29,12 @@ public partial class WeaponUpgradation : MonoBehaviour {
 		// 20 are handled. Any other value matches no case, including the 0 that PlayerPrefs.GetInt
 		// returns when the key was never written. The panel then opens with the buy button on, and
 		// the currency icons and price labels stay as the previous call left them.
-		int x = PlayerPrefs.GetInt ("Rifle");
 
 		// Every case applies the same nine-step price table to its own level key. Indices 6 to 10
 		// read P1Ac to P5Ac, 11 to 15 read R1Ac to R5Ac, and 16 to 20 read S1Ac to S5Ac. The table
 		// is written out in full in all fifteen cases, so a price or currency change has to be
 		// made in each one, or two weapons at the same level will show different costs.
-		switch (x) {
+		switch (PlayerPrefs.GetInt ("Rifle")) {
 		case 6:
 			// A missing level key reads as 0, and no branch matches 0, so a weapon whose key was
 			// never stored shows as fully upgraded. Only the integers 1 to 9 have a price.

@@ -5,13 +5,13 @@ using UnityEngine.Advertisements;
 
 public partial class WeaponUpgradation : MonoBehaviour 
 {
-    IEnumerator goback()
+    IEnumerator hideParticle()
     {
         // Waits 0.2 scaled seconds, so a zero timeScale postpones hiding particleI.
         yield return new WaitForSeconds(.2f);
 		particleI.SetActive(false);
     }
-    IEnumerator goback1()
+    IEnumerator hideParticle1()
     {
         yield return new WaitForSeconds(.2f);
         particleI.SetActive(false);

@@ -44,7 +44,7 @@ public partial class WeaponUpgradation : MonoBehaviour
 		PlayerPrefs.SetInt (upgradeKey, PlayerPrefs.GetInt (upgradeKey) + 1);
 		cam.GetComponent<AudioSource> ().PlayOneShot (upSound);
 		particleI.SetActive (true);
-		StartCoroutine (goback ());
+		StartCoroutine (hideParticle ());
 		// The open tab shows the next level's price, or fully upgraded at 10.
 		if (damageP.activeSelf) {
 			OnDamage ();

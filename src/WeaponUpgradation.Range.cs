@@ -11,27 +11,26 @@ public partial class WeaponUpgradation : MonoBehaviour {
 	/// </summary>
 	public void OnRange()
 	{
-		damageP.gameObject.SetActive (false);
-		accuracyP.gameObject.SetActive (false);
-		bulletsP.gameObject.SetActive (false);
-		rangeP.gameObject.SetActive (true);
+		damageP.SetActive (false);
+		accuracyP.SetActive (false);
+		bulletsP.SetActive (false);
+		rangeP.SetActive (true);
 
 		// The buy button is turned on and the fully-upgraded notice off before the level is
 		// checked, because an earlier call for a maxed weapon may have left them the other way
 		// round. The fully-upgraded branches below only flip these two back, so moving these lines
 		// after the switch would override those branches and the notice would never appear.
-		buyUpgrade.gameObject.SetActive (true);
-		fullyUpgraded.gameObject.SetActive (false);
+		buyUpgrade.SetActive (true);
+		fullyUpgraded.SetActive (false);
 		
 		// The stored weapon number selects which range-level key is read. Only 6 to 20 are
 		// handled. For any other value no case runs: the buy button stays on, and the coin icons
 		// and price text keep whatever an earlier call set.
-		int s = PlayerPrefs.GetInt("Rifle");
 		// Every case uses the same level-to-price table, so a price change has to be repeated in
 		// all fifteen cases. Level 1 is silver 10, 2 is silver 15, 3 is silver 25, 4 is gold 10, 5
 		// is gold 15, 6 is gold 25, 7 is silver 50, 8 is silver 70 and 9 is gold 50. The currency
 		// does not rise steadily with level: it goes silver, gold, silver again, then gold at 9.
-		switch (s) {
+		switch (PlayerPrefs.GetInt("Rifle")) {
 		// Weapon 6 reads the key "P1R". PlayerPrefs.GetInt returns 0 for a key that was never
 		// saved, and 0 is outside 1 to 9. An unset key therefore shows the fully-upgraded notice
 		// instead of a price, so the key has to hold at least 1 for a price to appear.
@@ -103,8 +102,8 @@ public partial class WeaponUpgradation : MonoBehaviour {
 				silverRate.gameObject.SetActive (false);
 				goldRate.text = "50";
 			} else {
-				buyUpgrade.gameObject.SetActive (false);
-				fullyUpgraded.gameObject.SetActive (true);
+				buyUpgrade.SetActive (false);
+				fullyUpgraded.SetActive (true);
 			}
 			break;
 		// Weapon 7 reads "P2R" and uses the same table as weapon 6.
@@ -164,8 +163,8 @@ public partial class WeaponUpgradation : MonoBehaviour {
 				silverRate.gameObject.SetActive (false);
 				goldRate.text = "50";
 			} else {
-				buyUpgrade.gameObject.SetActive (false);
-				fullyUpgraded.gameObject.SetActive (true);
+				buyUpgrade.SetActive (false);
+				fullyUpgraded.SetActive (true);
 			}
 			break;
 		// Weapon 8 reads "P3R". Same table, and the same unset-key rule: a missing key reads as 0
@@ -226,8 +225,8 @@ public partial class WeaponUpgradation : MonoBehaviour {
 				silverRate.gameObject.SetActive (false);
 				goldRate.text = "50";
 			} else {
-				buyUpgrade.gameObject.SetActive (false);
-				fullyUpgraded.gameObject.SetActive (true);
+				buyUpgrade.SetActive (false);
+				fullyUpgraded.SetActive (true);
 			}
 			break;
 		// Weapon 9 reads "P4R", with the same table.
@@ -287,8 +286,8 @@ public partial class WeaponUpgradation : MonoBehaviour {
 				silverRate.gameObject.SetActive (false);
 				goldRate.text = "50";
 			} else {
-				buyUpgrade.gameObject.SetActive (false);
-				fullyUpgraded.gameObject.SetActive (true);
+				buyUpgrade.SetActive (false);
+				fullyUpgraded.SetActive (true);
 			}
 			break;
 		// Weapon 10 reads "P5R", the last of the five "P" keys.
@@ -348,8 +347,8 @@ public partial class WeaponUpgradation : MonoBehaviour {
 				silverRate.gameObject.SetActive (false);
 				goldRate.text = "50";
 			} else {
-				buyUpgrade.gameObject.SetActive (false);
-				fullyUpgraded.gameObject.SetActive (true);
+				buyUpgrade.SetActive (false);
+				fullyUpgraded.SetActive (true);
 			}
 			break;
 		// Weapons 11 to 15 read "R1R" to "R5R" in order, one key per weapon. Their prices are the
@@ -410,8 +409,8 @@ public partial class WeaponUpgradation : MonoBehaviour {
 				silverRate.gameObject.SetActive (false);
 				goldRate.text = "50";
 			} else {
-				buyUpgrade.gameObject.SetActive (false);
-				fullyUpgraded.gameObject.SetActive (true);
+				buyUpgrade.SetActive (false);
+				fullyUpgraded.SetActive (true);
 			}
 			break;
 		// Weapon 12 reads "R2R", with the same table.
@@ -471,8 +470,8 @@ public partial class WeaponUpgradation : MonoBehaviour {
 				silverRate.gameObject.SetActive (false);
 				goldRate.text = "50";
 			} else {
-				buyUpgrade.gameObject.SetActive (false);
-				fullyUpgraded.gameObject.SetActive (true);
+				buyUpgrade.SetActive (false);
+				fullyUpgraded.SetActive (true);
 			}
 			break;
 		// Weapon 13 reads "R3R", with the same table.
@@ -532,8 +531,8 @@ public partial class WeaponUpgradation : MonoBehaviour {
 				silverRate.gameObject.SetActive (false);
 				goldRate.text = "50";
 			} else {
-				buyUpgrade.gameObject.SetActive (false);
-				fullyUpgraded.gameObject.SetActive (true);
+				buyUpgrade.SetActive (false);
+				fullyUpgraded.SetActive (true);
 			}
 			break;
 		// Weapon 14 reads "R4R", with the same table.
@@ -593,8 +592,8 @@ public partial class WeaponUpgradation : MonoBehaviour {
 				silverRate.gameObject.SetActive (false);
 				goldRate.text = "50";
 			} else {
-				buyUpgrade.gameObject.SetActive (false);
-				fullyUpgraded.gameObject.SetActive (true);
+				buyUpgrade.SetActive (false);
+				fullyUpgraded.SetActive (true);
 			}
 			break;
 		// Weapon 15 reads "R5R", the last of the "R" keys.
@@ -654,8 +653,8 @@ public partial class WeaponUpgradation : MonoBehaviour {
 				silverRate.gameObject.SetActive (false);
 				goldRate.text = "50";
 			} else {
-				buyUpgrade.gameObject.SetActive (false);
-				fullyUpgraded.gameObject.SetActive (true);
+				buyUpgrade.SetActive (false);
+				fullyUpgraded.SetActive (true);
 			}
 			break;
 		// Weapons 16 to 20 read "S1R" to "S5R" in order, with the same table. Weapon number 20 is
@@ -716,8 +715,8 @@ public partial class WeaponUpgradation : MonoBehaviour {
 				silverRate.gameObject.SetActive (false);
 				goldRate.text = "50";
 			} else {
-				buyUpgrade.gameObject.SetActive (false);
-				fullyUpgraded.gameObject.SetActive (true);
+				buyUpgrade.SetActive (false);
+				fullyUpgraded.SetActive (true);
 			}
 			break;
 		// Weapon 17 reads "S2R", with the same table.
@@ -777,8 +776,8 @@ public partial class WeaponUpgradation : MonoBehaviour {
 				silverRate.gameObject.SetActive (false);
 				goldRate.text = "50";
 			} else {
-				buyUpgrade.gameObject.SetActive (false);
-				fullyUpgraded.gameObject.SetActive (true);
+				buyUpgrade.SetActive (false);
+				fullyUpgraded.SetActive (true);
 			}
 			break;
 		// Weapon 18 reads "S3R", with the same table.
@@ -838,8 +837,8 @@ public partial class WeaponUpgradation : MonoBehaviour {
 				silverRate.gameObject.SetActive (false);
 				goldRate.text = "50";
 			} else {
-				buyUpgrade.gameObject.SetActive (false);
-				fullyUpgraded.gameObject.SetActive (true);
+				buyUpgrade.SetActive (false);
+				fullyUpgraded.SetActive (true);
 			}
 			break;
 		// Weapon 19 reads "S4R", with the same table.
@@ -899,8 +898,8 @@ public partial class WeaponUpgradation : MonoBehaviour {
 				silverRate.gameObject.SetActive (false);
 				goldRate.text = "50";
 			} else {
-				buyUpgrade.gameObject.SetActive (false);
-				fullyUpgraded.gameObject.SetActive (true);
+				buyUpgrade.SetActive (false);
+				fullyUpgraded.SetActive (true);
 			}
 			break;
 		// Weapon 20 reads "S5R". After this case the method ends without touching the panels
@@ -961,8 +960,8 @@ public partial class WeaponUpgradation : MonoBehaviour {
 				silverRate.gameObject.SetActive (false);
 				goldRate.text = "50";
 			} else {
-				buyUpgrade.gameObject.SetActive (false);
-				fullyUpgraded.gameObject.SetActive (true);
+				buyUpgrade.SetActive (false);
+				fullyUpgraded.SetActive (true);
 			}
 			break;
 		}

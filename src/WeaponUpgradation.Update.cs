@@ -69,7 +69,7 @@ public partial class WeaponUpgradation : MonoBehaviour
 				// Each level is a tenth of the bar: level 4 fills 0.4 and level 10 fills the whole
 				// bar. A missing key reads 0 and leaves the bar empty. Knives keep their other
 				// three bars full.
-				damageBar.fillAmount = (float)PlayerPrefs.GetInt("K1D") * 0.1f;
+				damageBar.fillAmount = PlayerPrefs.GetInt("K1D") * 0.1f;
 				bulletsBar.fillAmount = 1f;
 				accuracyBar.fillAmount = 1f;
 				rangeBar.fillAmount = 1f;
@@ -142,7 +142,7 @@ public partial class WeaponUpgradation : MonoBehaviour
 				}
 				// K2D = 6 fills the damage bar to 0.6. The other three bars stay full for every
 				// knife.
-				damageBar.fillAmount = (float)PlayerPrefs.GetInt("K2D") * 0.1f;
+				damageBar.fillAmount = PlayerPrefs.GetInt("K2D") * 0.1f;
 				bulletsBar.fillAmount = 1f;
 				accuracyBar.fillAmount = 1f;
 				rangeBar.fillAmount = 1f;
@@ -160,7 +160,7 @@ public partial class WeaponUpgradation : MonoBehaviour
 				// These bar writes come after WeaponRate(), so they are what this frame shows,
 				// whatever that call set on the bars.
 				WeaponRate();
-				damageBar.fillAmount = (float)PlayerPrefs.GetInt("K2D") * 0.1f;
+				damageBar.fillAmount = PlayerPrefs.GetInt("K2D") * 0.1f;
 				bulletsBar.fillAmount = 1f;
 				accuracyBar.fillAmount = 1f;
 				rangeBar.fillAmount = 1f;
@@ -211,7 +211,7 @@ public partial class WeaponUpgradation : MonoBehaviour
 					buyWeapon.SetActive(false);
 					fullyUpgraded.SetActive(true);
 				}
-				damageBar.fillAmount = (float)PlayerPrefs.GetInt("K3D") * 0.1f;
+				damageBar.fillAmount = PlayerPrefs.GetInt("K3D") * 0.1f;
 				bulletsBar.fillAmount = 1f;
 				accuracyBar.fillAmount = 1f;
 				rangeBar.fillAmount = 1f;
@@ -228,7 +228,7 @@ public partial class WeaponUpgradation : MonoBehaviour
 				buyWeapon.SetActive(true);
 				// Here the bar writes come before WeaponRate(), so any bar value that call sets
 				// stands for this frame.
-				damageBar.fillAmount = (float)PlayerPrefs.GetInt("K3D") * 0.1f;
+				damageBar.fillAmount = PlayerPrefs.GetInt("K3D") * 0.1f;
 				bulletsBar.fillAmount = 1f;
 				accuracyBar.fillAmount = 1f;
 				rangeBar.fillAmount = 1f;
@@ -280,7 +280,7 @@ public partial class WeaponUpgradation : MonoBehaviour
 					buyWeapon.SetActive(false);
 					fullyUpgraded.SetActive(true);
 				}
-				damageBar.fillAmount = (float)PlayerPrefs.GetInt("K4D") * 0.1f;
+				damageBar.fillAmount = PlayerPrefs.GetInt("K4D") * 0.1f;
 				bulletsBar.fillAmount = 1f;
 				accuracyBar.fillAmount = 1f;
 				rangeBar.fillAmount = 1f;
@@ -297,7 +297,7 @@ public partial class WeaponUpgradation : MonoBehaviour
 				buyWeapon.SetActive(true);
 				// As in the case above, WeaponRate() runs after these bar writes, so anything it
 				// sets on the bars is what this frame shows.
-				damageBar.fillAmount = (float)PlayerPrefs.GetInt("K4D") * 0.1f;
+				damageBar.fillAmount = PlayerPrefs.GetInt("K4D") * 0.1f;
 				bulletsBar.fillAmount = 1f;
 				accuracyBar.fillAmount = 1f;
 				rangeBar.fillAmount = 1f;
@@ -351,7 +351,7 @@ public partial class WeaponUpgradation : MonoBehaviour
 					buyWeapon.SetActive(false);
 					fullyUpgraded.SetActive(true);
 				}
-				damageBar.fillAmount = (float)PlayerPrefs.GetInt("K5D") * 0.1f;
+				damageBar.fillAmount = PlayerPrefs.GetInt("K5D") * 0.1f;
 				bulletsBar.fillAmount = 1f;
 				accuracyBar.fillAmount = 1f;
 				rangeBar.fillAmount = 1f;
@@ -367,7 +367,7 @@ public partial class WeaponUpgradation : MonoBehaviour
 				fullyUpgraded.SetActive(false);
 				buyWeapon.SetActive(true);
 				WeaponRate();
-				damageBar.fillAmount = (float)PlayerPrefs.GetInt("K5D") * 0.1f;
+				damageBar.fillAmount = PlayerPrefs.GetInt("K5D") * 0.1f;
 				bulletsBar.fillAmount = 1f;
 				accuracyBar.fillAmount = 1f;
 				rangeBar.fillAmount = 1f;
@@ -427,10 +427,10 @@ public partial class WeaponUpgradation : MonoBehaviour
 				}
 				// This uses the same scale as the knives, one tenth per level, but all four bars
 				// come from stored levels. For example, P1Ac = 7 fills the accuracy bar to 0.7.
-				damageBar.fillAmount = (float)PlayerPrefs.GetInt("P1D") * 0.1f;
-				bulletsBar.fillAmount = (float)PlayerPrefs.GetInt("P1Bu") * 0.1f;
-				accuracyBar.fillAmount = (float)PlayerPrefs.GetInt("P1Ac") * 0.1f;
-				rangeBar.fillAmount = (float)PlayerPrefs.GetInt("P1R") * 0.1f;
+				damageBar.fillAmount = PlayerPrefs.GetInt("P1D") * 0.1f;
+				bulletsBar.fillAmount = PlayerPrefs.GetInt("P1Bu") * 0.1f;
+				accuracyBar.fillAmount = PlayerPrefs.GetInt("P1Ac") * 0.1f;
+				rangeBar.fillAmount = PlayerPrefs.GetInt("P1R") * 0.1f;
 			}
 			else
 			{
@@ -491,10 +491,10 @@ public partial class WeaponUpgradation : MonoBehaviour
 				}
 				// All four bars are scaled from this pistol's own levels. Level 10 is full and
 				// level 0 is empty.
-				damageBar.fillAmount = (float)PlayerPrefs.GetInt("P2D") * 0.1f;
-				bulletsBar.fillAmount = (float)PlayerPrefs.GetInt("P2Bu") * 0.1f;
-				accuracyBar.fillAmount = (float)PlayerPrefs.GetInt("P2Ac") * 0.1f;
-				rangeBar.fillAmount = (float)PlayerPrefs.GetInt("P2R") * 0.1f;
+				damageBar.fillAmount = PlayerPrefs.GetInt("P2D") * 0.1f;
+				bulletsBar.fillAmount = PlayerPrefs.GetInt("P2Bu") * 0.1f;
+				accuracyBar.fillAmount = PlayerPrefs.GetInt("P2Ac") * 0.1f;
+				rangeBar.fillAmount = PlayerPrefs.GetInt("P2R") * 0.1f;
 			}
 			else
 			{
@@ -504,10 +504,10 @@ public partial class WeaponUpgradation : MonoBehaviour
 				fullyUpgraded.SetActive(false);
 				buyWeapon.SetActive(true);
 				WeaponRate();
-				damageBar.fillAmount = (float)PlayerPrefs.GetInt("P2D") * 0.1f;
-				bulletsBar.fillAmount = (float)PlayerPrefs.GetInt("P2Bu") * 0.1f;
-				accuracyBar.fillAmount = (float)PlayerPrefs.GetInt("P2Ac") * 0.1f;
-				rangeBar.fillAmount = (float)PlayerPrefs.GetInt("P2R") * 0.1f;
+				damageBar.fillAmount = PlayerPrefs.GetInt("P2D") * 0.1f;
+				bulletsBar.fillAmount = PlayerPrefs.GetInt("P2Bu") * 0.1f;
+				accuracyBar.fillAmount = PlayerPrefs.GetInt("P2Ac") * 0.1f;
+				rangeBar.fillAmount = PlayerPrefs.GetInt("P2R") * 0.1f;
 				for (int i = 0; i < 20; i++)
 				{
 					if (i == 6)
@@ -555,10 +555,10 @@ public partial class WeaponUpgradation : MonoBehaviour
 					buyWeapon.SetActive(false);
 					fullyUpgraded.SetActive(true);
 				}
-				damageBar.fillAmount = (float)PlayerPrefs.GetInt("P3D") * 0.1f;
-				bulletsBar.fillAmount = (float)PlayerPrefs.GetInt("P3Bu") * 0.1f;
-				accuracyBar.fillAmount = (float)PlayerPrefs.GetInt("P3Ac") * 0.1f;
-				rangeBar.fillAmount = (float)PlayerPrefs.GetInt("P3R") * 0.1f;
+				damageBar.fillAmount = PlayerPrefs.GetInt("P3D") * 0.1f;
+				bulletsBar.fillAmount = PlayerPrefs.GetInt("P3Bu") * 0.1f;
+				accuracyBar.fillAmount = PlayerPrefs.GetInt("P3Ac") * 0.1f;
+				rangeBar.fillAmount = PlayerPrefs.GetInt("P3R") * 0.1f;
 			}
 			else
 			{
@@ -568,10 +568,10 @@ public partial class WeaponUpgradation : MonoBehaviour
 				fullyUpgraded.SetActive(false);
 				buyWeapon.SetActive(true);
 				WeaponRate();
-				damageBar.fillAmount = (float)PlayerPrefs.GetInt("P3D") * 0.1f;
-				bulletsBar.fillAmount = (float)PlayerPrefs.GetInt("P3Bu") * 0.1f;
-				accuracyBar.fillAmount = (float)PlayerPrefs.GetInt("P3Ac") * 0.1f;
-				rangeBar.fillAmount = (float)PlayerPrefs.GetInt("P3R") * 0.1f;
+				damageBar.fillAmount = PlayerPrefs.GetInt("P3D") * 0.1f;
+				bulletsBar.fillAmount = PlayerPrefs.GetInt("P3Bu") * 0.1f;
+				accuracyBar.fillAmount = PlayerPrefs.GetInt("P3Ac") * 0.1f;
+				rangeBar.fillAmount = PlayerPrefs.GetInt("P3R") * 0.1f;
 				for (int i = 0; i < 20; i++)
 				{
 					if (i == 7)
@@ -619,10 +619,10 @@ public partial class WeaponUpgradation : MonoBehaviour
 					buyWeapon.SetActive(false);
 					fullyUpgraded.SetActive(true);
 				}
-				damageBar.fillAmount = (float)PlayerPrefs.GetInt("P4D") * 0.1f;
-				bulletsBar.fillAmount = (float)PlayerPrefs.GetInt("P4Bu") * 0.1f;
-				accuracyBar.fillAmount = (float)PlayerPrefs.GetInt("P4Ac") * 0.1f;
-				rangeBar.fillAmount = (float)PlayerPrefs.GetInt("P4R") * 0.1f;
+				damageBar.fillAmount = PlayerPrefs.GetInt("P4D") * 0.1f;
+				bulletsBar.fillAmount = PlayerPrefs.GetInt("P4Bu") * 0.1f;
+				accuracyBar.fillAmount = PlayerPrefs.GetInt("P4Ac") * 0.1f;
+				rangeBar.fillAmount = PlayerPrefs.GetInt("P4R") * 0.1f;
 			}
 			else
 			{
@@ -632,10 +632,10 @@ public partial class WeaponUpgradation : MonoBehaviour
 				fullyUpgraded.SetActive(false);
 				buyWeapon.SetActive(true);
 				WeaponRate();
-				damageBar.fillAmount = (float)PlayerPrefs.GetInt("P4D") * 0.1f;
-				bulletsBar.fillAmount = (float)PlayerPrefs.GetInt("P4Bu") * 0.1f;
-				accuracyBar.fillAmount = (float)PlayerPrefs.GetInt("P4Ac") * 0.1f;
-				rangeBar.fillAmount = (float)PlayerPrefs.GetInt("P4R") * 0.1f;
+				damageBar.fillAmount = PlayerPrefs.GetInt("P4D") * 0.1f;
+				bulletsBar.fillAmount = PlayerPrefs.GetInt("P4Bu") * 0.1f;
+				accuracyBar.fillAmount = PlayerPrefs.GetInt("P4Ac") * 0.1f;
+				rangeBar.fillAmount = PlayerPrefs.GetInt("P4R") * 0.1f;
 				for (int i = 0; i < 20; i++)
 				{
 					if (i == 8)
@@ -685,10 +685,10 @@ public partial class WeaponUpgradation : MonoBehaviour
 					buyWeapon.SetActive(false);
 					fullyUpgraded.SetActive(true);
 				}
-				damageBar.fillAmount = (float)PlayerPrefs.GetInt("P5D") * 0.1f;
-				bulletsBar.fillAmount = (float)PlayerPrefs.GetInt("P5Bu") * 0.1f;
-				accuracyBar.fillAmount = (float)PlayerPrefs.GetInt("P5Ac") * 0.1f;
-				rangeBar.fillAmount = (float)PlayerPrefs.GetInt("P5R") * 0.1f;
+				damageBar.fillAmount = PlayerPrefs.GetInt("P5D") * 0.1f;
+				bulletsBar.fillAmount = PlayerPrefs.GetInt("P5Bu") * 0.1f;
+				accuracyBar.fillAmount = PlayerPrefs.GetInt("P5Ac") * 0.1f;
+				rangeBar.fillAmount = PlayerPrefs.GetInt("P5R") * 0.1f;
 			}
 			else
 			{
@@ -698,10 +698,10 @@ public partial class WeaponUpgradation : MonoBehaviour
 				fullyUpgraded.SetActive(false);
 				buyWeapon.SetActive(true);
 				WeaponRate();
-				damageBar.fillAmount = (float)PlayerPrefs.GetInt("P5D") * 0.1f;
-				bulletsBar.fillAmount = (float)PlayerPrefs.GetInt("P5Bu") * 0.1f;
-				accuracyBar.fillAmount = (float)PlayerPrefs.GetInt("P5Ac") * 0.1f;
-				rangeBar.fillAmount = (float)PlayerPrefs.GetInt("P5R") * 0.1f;
+				damageBar.fillAmount = PlayerPrefs.GetInt("P5D") * 0.1f;
+				bulletsBar.fillAmount = PlayerPrefs.GetInt("P5Bu") * 0.1f;
+				accuracyBar.fillAmount = PlayerPrefs.GetInt("P5Ac") * 0.1f;
+				rangeBar.fillAmount = PlayerPrefs.GetInt("P5R") * 0.1f;
 				for (int i = 0; i < 20; i++)
 				{
 					if (i == 9)
@@ -753,10 +753,10 @@ public partial class WeaponUpgradation : MonoBehaviour
 				buyWeapon.SetActive(false);
 				fullyUpgraded.SetActive(true);
 			}
-			damageBar.fillAmount = (float)PlayerPrefs.GetInt("R1D") * 0.1f;
-			bulletsBar.fillAmount = (float)PlayerPrefs.GetInt("R1Bu") * 0.1f;
-			accuracyBar.fillAmount = (float)PlayerPrefs.GetInt("R1Ac") * 0.1f;
-			rangeBar.fillAmount = (float)PlayerPrefs.GetInt("R1R") * 0.1f;
+			damageBar.fillAmount = PlayerPrefs.GetInt("R1D") * 0.1f;
+			bulletsBar.fillAmount = PlayerPrefs.GetInt("R1Bu") * 0.1f;
+			accuracyBar.fillAmount = PlayerPrefs.GetInt("R1Ac") * 0.1f;
+			rangeBar.fillAmount = PlayerPrefs.GetInt("R1R") * 0.1f;
 			break;
 		case 12:
 			knifeBar.SetActive(false);
@@ -795,10 +795,10 @@ public partial class WeaponUpgradation : MonoBehaviour
 					buyWeapon.SetActive(false);
 					fullyUpgraded.SetActive(true);
 				}
-				damageBar.fillAmount = (float)PlayerPrefs.GetInt("R2D") * 0.1f;
-				bulletsBar.fillAmount = (float)PlayerPrefs.GetInt("R2Bu") * 0.1f;
-				accuracyBar.fillAmount = (float)PlayerPrefs.GetInt("R2Ac") * 0.1f;
-				rangeBar.fillAmount = (float)PlayerPrefs.GetInt("R2R") * 0.1f;
+				damageBar.fillAmount = PlayerPrefs.GetInt("R2D") * 0.1f;
+				bulletsBar.fillAmount = PlayerPrefs.GetInt("R2Bu") * 0.1f;
+				accuracyBar.fillAmount = PlayerPrefs.GetInt("R2Ac") * 0.1f;
+				rangeBar.fillAmount = PlayerPrefs.GetInt("R2R") * 0.1f;
 			}
 			else
 			{
@@ -808,10 +808,10 @@ public partial class WeaponUpgradation : MonoBehaviour
 				fullyUpgraded.SetActive(false);
 				buyWeapon.SetActive(true);
 				WeaponRate();
-				damageBar.fillAmount = (float)PlayerPrefs.GetInt("R2D") * 0.1f;
-				bulletsBar.fillAmount = (float)PlayerPrefs.GetInt("R2Bu") * 0.1f;
-				accuracyBar.fillAmount = (float)PlayerPrefs.GetInt("R2Ac") * 0.1f;
-				rangeBar.fillAmount = (float)PlayerPrefs.GetInt("R2R") * 0.1f;
+				damageBar.fillAmount = PlayerPrefs.GetInt("R2D") * 0.1f;
+				bulletsBar.fillAmount = PlayerPrefs.GetInt("R2Bu") * 0.1f;
+				accuracyBar.fillAmount = PlayerPrefs.GetInt("R2Ac") * 0.1f;
+				rangeBar.fillAmount = PlayerPrefs.GetInt("R2R") * 0.1f;
 				for (int i = 0; i < 20; i++)
 				{
 					if (i == 11)
@@ -859,10 +859,10 @@ public partial class WeaponUpgradation : MonoBehaviour
 					buyWeapon.SetActive(false);
 					fullyUpgraded.SetActive(true);
 				}
-				damageBar.fillAmount = (float)PlayerPrefs.GetInt("R3D") * 0.1f;
-				bulletsBar.fillAmount = (float)PlayerPrefs.GetInt("R3Bu") * 0.1f;
-				accuracyBar.fillAmount = (float)PlayerPrefs.GetInt("R3Ac") * 0.1f;
-				rangeBar.fillAmount = (float)PlayerPrefs.GetInt("R3R") * 0.1f;
+				damageBar.fillAmount = PlayerPrefs.GetInt("R3D") * 0.1f;
+				bulletsBar.fillAmount = PlayerPrefs.GetInt("R3Bu") * 0.1f;
+				accuracyBar.fillAmount = PlayerPrefs.GetInt("R3Ac") * 0.1f;
+				rangeBar.fillAmount = PlayerPrefs.GetInt("R3R") * 0.1f;
 			}
 			else
 			{
@@ -872,10 +872,10 @@ public partial class WeaponUpgradation : MonoBehaviour
 				fullyUpgraded.SetActive(false);
 				buyWeapon.SetActive(true);
 				WeaponRate();
-				damageBar.fillAmount = (float)PlayerPrefs.GetInt("R3D") * 0.1f;
-				bulletsBar.fillAmount = (float)PlayerPrefs.GetInt("R3Bu") * 0.1f;
-				accuracyBar.fillAmount = (float)PlayerPrefs.GetInt("R3Ac") * 0.1f;
-				rangeBar.fillAmount = (float)PlayerPrefs.GetInt("R3R") * 0.1f;
+				damageBar.fillAmount = PlayerPrefs.GetInt("R3D") * 0.1f;
+				bulletsBar.fillAmount = PlayerPrefs.GetInt("R3Bu") * 0.1f;
+				accuracyBar.fillAmount = PlayerPrefs.GetInt("R3Ac") * 0.1f;
+				rangeBar.fillAmount = PlayerPrefs.GetInt("R3R") * 0.1f;
 				for (int i = 0; i < 20; i++)
 				{
 					if (i == 12)
@@ -923,10 +923,10 @@ public partial class WeaponUpgradation : MonoBehaviour
 					buyWeapon.SetActive(false);
 					fullyUpgraded.SetActive(true);
 				}
-				damageBar.fillAmount = (float)PlayerPrefs.GetInt("R4D") * 0.1f;
-				bulletsBar.fillAmount = (float)PlayerPrefs.GetInt("R4Bu") * 0.1f;
-				accuracyBar.fillAmount = (float)PlayerPrefs.GetInt("R4Ac") * 0.1f;
-				rangeBar.fillAmount = (float)PlayerPrefs.GetInt("R4R") * 0.1f;
+				damageBar.fillAmount = PlayerPrefs.GetInt("R4D") * 0.1f;
+				bulletsBar.fillAmount = PlayerPrefs.GetInt("R4Bu") * 0.1f;
+				accuracyBar.fillAmount = PlayerPrefs.GetInt("R4Ac") * 0.1f;
+				rangeBar.fillAmount = PlayerPrefs.GetInt("R4R") * 0.1f;
 			}
 			else
 			{
@@ -936,10 +936,10 @@ public partial class WeaponUpgradation : MonoBehaviour
 				fullyUpgraded.SetActive(false);
 				buyWeapon.SetActive(true);
 				WeaponRate();
-				damageBar.fillAmount = (float)PlayerPrefs.GetInt("R4D") * 0.1f;
-				bulletsBar.fillAmount = (float)PlayerPrefs.GetInt("R4Bu") * 0.1f;
-				accuracyBar.fillAmount = (float)PlayerPrefs.GetInt("R4Ac") * 0.1f;
-				rangeBar.fillAmount = (float)PlayerPrefs.GetInt("R4R") * 0.1f;
+				damageBar.fillAmount = PlayerPrefs.GetInt("R4D") * 0.1f;
+				bulletsBar.fillAmount = PlayerPrefs.GetInt("R4Bu") * 0.1f;
+				accuracyBar.fillAmount = PlayerPrefs.GetInt("R4Ac") * 0.1f;
+				rangeBar.fillAmount = PlayerPrefs.GetInt("R4R") * 0.1f;
 				for (int i = 0; i < 20; i++)
 				{
 					if (i == 13)
@@ -989,10 +989,10 @@ public partial class WeaponUpgradation : MonoBehaviour
 					buyWeapon.SetActive(false);
 					fullyUpgraded.SetActive(true);
 				}
-				damageBar.fillAmount = (float)PlayerPrefs.GetInt("R5D") * 0.1f;
-				bulletsBar.fillAmount = (float)PlayerPrefs.GetInt("R5Bu") * 0.1f;
-				accuracyBar.fillAmount = (float)PlayerPrefs.GetInt("R5Ac") * 0.1f;
-				rangeBar.fillAmount = (float)PlayerPrefs.GetInt("R5R") * 0.1f;
+				damageBar.fillAmount = PlayerPrefs.GetInt("R5D") * 0.1f;
+				bulletsBar.fillAmount = PlayerPrefs.GetInt("R5Bu") * 0.1f;
+				accuracyBar.fillAmount = PlayerPrefs.GetInt("R5Ac") * 0.1f;
+				rangeBar.fillAmount = PlayerPrefs.GetInt("R5R") * 0.1f;
 			}
 			else
 			{
@@ -1002,10 +1002,10 @@ public partial class WeaponUpgradation : MonoBehaviour
 				fullyUpgraded.SetActive(false);
 				buyWeapon.SetActive(true);
 				WeaponRate();
-				damageBar.fillAmount = (float)PlayerPrefs.GetInt("R5D") * 0.1f;
-				bulletsBar.fillAmount = (float)PlayerPrefs.GetInt("R5Bu") * 0.1f;
-				accuracyBar.fillAmount = (float)PlayerPrefs.GetInt("R5Ac") * 0.1f;
-				rangeBar.fillAmount = (float)PlayerPrefs.GetInt("R5R") * 0.1f;
+				damageBar.fillAmount = PlayerPrefs.GetInt("R5D") * 0.1f;
+				bulletsBar.fillAmount = PlayerPrefs.GetInt("R5Bu") * 0.1f;
+				accuracyBar.fillAmount = PlayerPrefs.GetInt("R5Ac") * 0.1f;
+				rangeBar.fillAmount = PlayerPrefs.GetInt("R5R") * 0.1f;
 				for (int i = 0; i < 20; i++)
 				{
 					if (i == 14)
@@ -1062,10 +1062,10 @@ public partial class WeaponUpgradation : MonoBehaviour
 				}
 				// Bars scale at one tenth per level. For example, S1R = 5 fills the range bar to
 				// half.
-				damageBar.fillAmount = (float)PlayerPrefs.GetInt("S1D") * 0.1f;
-				bulletsBar.fillAmount = (float)PlayerPrefs.GetInt("S1Bu") * 0.1f;
-				accuracyBar.fillAmount = (float)PlayerPrefs.GetInt("S1Ac") * 0.1f;
-				rangeBar.fillAmount = (float)PlayerPrefs.GetInt("S1R") * 0.1f;
+				damageBar.fillAmount = PlayerPrefs.GetInt("S1D") * 0.1f;
+				bulletsBar.fillAmount = PlayerPrefs.GetInt("S1Bu") * 0.1f;
+				accuracyBar.fillAmount = PlayerPrefs.GetInt("S1Ac") * 0.1f;
+				rangeBar.fillAmount = PlayerPrefs.GetInt("S1R") * 0.1f;
 			}
 			else
 			{
@@ -1121,10 +1121,10 @@ public partial class WeaponUpgradation : MonoBehaviour
 					buyWeapon.SetActive(false);
 					fullyUpgraded.SetActive(true);
 				}
-				damageBar.fillAmount = (float)PlayerPrefs.GetInt("S2D") * 0.1f;
-				bulletsBar.fillAmount = (float)PlayerPrefs.GetInt("S2Bu") * 0.1f;
-				accuracyBar.fillAmount = (float)PlayerPrefs.GetInt("S2Ac") * 0.1f;
-				rangeBar.fillAmount = (float)PlayerPrefs.GetInt("S2R") * 0.1f;
+				damageBar.fillAmount = PlayerPrefs.GetInt("S2D") * 0.1f;
+				bulletsBar.fillAmount = PlayerPrefs.GetInt("S2Bu") * 0.1f;
+				accuracyBar.fillAmount = PlayerPrefs.GetInt("S2Ac") * 0.1f;
+				rangeBar.fillAmount = PlayerPrefs.GetInt("S2R") * 0.1f;
 			}
 			else
 			{
@@ -1134,10 +1134,10 @@ public partial class WeaponUpgradation : MonoBehaviour
 				fullyUpgraded.SetActive(false);
 				buyWeapon.SetActive(true);
 				WeaponRate();
-				damageBar.fillAmount = (float)PlayerPrefs.GetInt("S2D") * 0.1f;
-				bulletsBar.fillAmount = (float)PlayerPrefs.GetInt("S2Bu") * 0.1f;
-				accuracyBar.fillAmount = (float)PlayerPrefs.GetInt("S2Ac") * 0.1f;
-				rangeBar.fillAmount = (float)PlayerPrefs.GetInt("S2R") * 0.1f;
+				damageBar.fillAmount = PlayerPrefs.GetInt("S2D") * 0.1f;
+				bulletsBar.fillAmount = PlayerPrefs.GetInt("S2Bu") * 0.1f;
+				accuracyBar.fillAmount = PlayerPrefs.GetInt("S2Ac") * 0.1f;
+				rangeBar.fillAmount = PlayerPrefs.GetInt("S2R") * 0.1f;
 				for (int i = 0; i < 20; i++)
 				{
 					if (i == 16)
@@ -1185,10 +1185,10 @@ public partial class WeaponUpgradation : MonoBehaviour
 					buyWeapon.SetActive(false);
 					fullyUpgraded.SetActive(true);
 				}
-				damageBar.fillAmount = (float)PlayerPrefs.GetInt("S3D") * 0.1f;
-				bulletsBar.fillAmount = (float)PlayerPrefs.GetInt("S3Bu") * 0.1f;
-				accuracyBar.fillAmount = (float)PlayerPrefs.GetInt("S3Ac") * 0.1f;
-				rangeBar.fillAmount = (float)PlayerPrefs.GetInt("S3R") * 0.1f;
+				damageBar.fillAmount = PlayerPrefs.GetInt("S3D") * 0.1f;
+				bulletsBar.fillAmount = PlayerPrefs.GetInt("S3Bu") * 0.1f;
+				accuracyBar.fillAmount = PlayerPrefs.GetInt("S3Ac") * 0.1f;
+				rangeBar.fillAmount = PlayerPrefs.GetInt("S3R") * 0.1f;
 			}
 			else
 			{
@@ -1198,10 +1198,10 @@ public partial class WeaponUpgradation : MonoBehaviour
 				fullyUpgraded.SetActive(false);
 				buyWeapon.SetActive(true);
 				WeaponRate();
-				damageBar.fillAmount = (float)PlayerPrefs.GetInt("S3D") * 0.1f;
-				bulletsBar.fillAmount = (float)PlayerPrefs.GetInt("S3Bu") * 0.1f;
-				accuracyBar.fillAmount = (float)PlayerPrefs.GetInt("S3Ac") * 0.1f;
-				rangeBar.fillAmount = (float)PlayerPrefs.GetInt("S3R") * 0.1f;
+				damageBar.fillAmount = PlayerPrefs.GetInt("S3D") * 0.1f;
+				bulletsBar.fillAmount = PlayerPrefs.GetInt("S3Bu") * 0.1f;
+				accuracyBar.fillAmount = PlayerPrefs.GetInt("S3Ac") * 0.1f;
+				rangeBar.fillAmount = PlayerPrefs.GetInt("S3R") * 0.1f;
 				for (int i = 0; i < 20; i++)
 				{
 					if (i == 17)
@@ -1249,10 +1249,10 @@ public partial class WeaponUpgradation : MonoBehaviour
 					buyWeapon.SetActive(false);
 					fullyUpgraded.SetActive(true);
 				}
-				damageBar.fillAmount = (float)PlayerPrefs.GetInt("S4D") * 0.1f;
-				bulletsBar.fillAmount = (float)PlayerPrefs.GetInt("S4Bu") * 0.1f;
-				accuracyBar.fillAmount = (float)PlayerPrefs.GetInt("S4Ac") * 0.1f;
-				rangeBar.fillAmount = (float)PlayerPrefs.GetInt("S4R") * 0.1f;
+				damageBar.fillAmount = PlayerPrefs.GetInt("S4D") * 0.1f;
+				bulletsBar.fillAmount = PlayerPrefs.GetInt("S4Bu") * 0.1f;
+				accuracyBar.fillAmount = PlayerPrefs.GetInt("S4Ac") * 0.1f;
+				rangeBar.fillAmount = PlayerPrefs.GetInt("S4R") * 0.1f;
 			}
 			else
 			{
@@ -1262,10 +1262,10 @@ public partial class WeaponUpgradation : MonoBehaviour
 				fullyUpgraded.SetActive(false);
 				buyWeapon.SetActive(true);
 				WeaponRate();
-				damageBar.fillAmount = (float)PlayerPrefs.GetInt("S4D") * 0.1f;
-				bulletsBar.fillAmount = (float)PlayerPrefs.GetInt("S4Bu") * 0.1f;
-				accuracyBar.fillAmount = (float)PlayerPrefs.GetInt("S4Ac") * 0.1f;
-				rangeBar.fillAmount = (float)PlayerPrefs.GetInt("S4R") * 0.1f;
+				damageBar.fillAmount = PlayerPrefs.GetInt("S4D") * 0.1f;
+				bulletsBar.fillAmount = PlayerPrefs.GetInt("S4Bu") * 0.1f;
+				accuracyBar.fillAmount = PlayerPrefs.GetInt("S4Ac") * 0.1f;
+				rangeBar.fillAmount = PlayerPrefs.GetInt("S4R") * 0.1f;
 				for (int i = 0; i < 20; i++)
 				{
 					if (i == 18)
@@ -1318,10 +1318,10 @@ public partial class WeaponUpgradation : MonoBehaviour
 					buyWeapon.SetActive(false);
 					fullyUpgraded.SetActive(true);
 				}
-				damageBar.fillAmount = (float)PlayerPrefs.GetInt("S5D") * 0.1f;
-				bulletsBar.fillAmount = (float)PlayerPrefs.GetInt("S5Bu") * 0.1f;
-				accuracyBar.fillAmount = (float)PlayerPrefs.GetInt("S5Ac") * 0.1f;
-				rangeBar.fillAmount = (float)PlayerPrefs.GetInt("S5R") * 0.1f;
+				damageBar.fillAmount = PlayerPrefs.GetInt("S5D") * 0.1f;
+				bulletsBar.fillAmount = PlayerPrefs.GetInt("S5Bu") * 0.1f;
+				accuracyBar.fillAmount = PlayerPrefs.GetInt("S5Ac") * 0.1f;
+				rangeBar.fillAmount = PlayerPrefs.GetInt("S5R") * 0.1f;
 			}
 			else
 			{
@@ -1333,10 +1333,10 @@ public partial class WeaponUpgradation : MonoBehaviour
 				// The bar writes follow WeaponRate(), so the stored levels are what this frame
 				// shows.
 				WeaponRate();
-				damageBar.fillAmount = (float)PlayerPrefs.GetInt("S5D") * 0.1f;
-				bulletsBar.fillAmount = (float)PlayerPrefs.GetInt("S5Bu") * 0.1f;
-				accuracyBar.fillAmount = (float)PlayerPrefs.GetInt("S5Ac") * 0.1f;
-				rangeBar.fillAmount = (float)PlayerPrefs.GetInt("S5R") * 0.1f;
+				damageBar.fillAmount = PlayerPrefs.GetInt("S5D") * 0.1f;
+				bulletsBar.fillAmount = PlayerPrefs.GetInt("S5Bu") * 0.1f;
+				accuracyBar.fillAmount = PlayerPrefs.GetInt("S5Ac") * 0.1f;
+				rangeBar.fillAmount = PlayerPrefs.GetInt("S5R") * 0.1f;
 				for (int i = 0; i < 20; i++)
 				{
 					if (i == 19)
