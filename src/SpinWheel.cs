@@ -60,8 +60,7 @@ public class SpinWheel : MonoBehaviour {
 			// The string is written with DateTime.Now.ToString() in Spin and parsed back with the
 			// current culture, so the stored format must stay readable by Convert.ToDateTime.
 			DateTime lastSpin = Convert.ToDateTime(spinTime);
-			DateTime now = DateTime.Now;
-			TimeSpan elapsed = now.Subtract(lastSpin);
+			TimeSpan elapsed = DateTime.Now.Subtract(lastSpin);
 			if (elapsed.TotalHours >= 12) {
 				PlayerPrefs.SetInt ("spin", 1);
 			}

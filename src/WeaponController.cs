@@ -34,7 +34,7 @@ public class WeaponController : MonoBehaviour
     /// This is scratch space for the Equip methods. It holds the previously equipped tier while its
     /// marker is switched off.
     /// </summary>
-    int number;
+    int previousTier;
     /// <summary>
     /// Start builds the initial view, and the first Update repeats the same work, so both must stay
     /// identical in what they show.
@@ -1830,15 +1830,15 @@ public class WeaponController : MonoBehaviour
     {
         cam.GetComponent<AudioSource>().PlayOneShot(clickSound);
         // Precondition: the stored value must already be 1 to 5. An unset key reads as 0, and
-        // index number minus 1 then becomes -1, which throws IndexOutOfRangeException.
-        number = PlayerPrefs.GetInt("1stOne");
+        // index previousTier minus 1 then becomes -1, which throws IndexOutOfRangeException.
+        previousTier = PlayerPrefs.GetInt("1stOne");
         // The old value is read before the new one is saved, because it is needed to switch off
         // the previous marker.
         PlayerPrefs.SetInt("1stOne", 1);
         // Choosing the tier that is already equipped turns its marker off and back on in the same
         // call, so it ends equipped.
-        knifeEquiped[number - 1].SetActive(false);
-        knifeEquip[number - 1].SetActive(true);
+        knifeEquiped[previousTier - 1].SetActive(false);
+        knifeEquip[previousTier - 1].SetActive(true);
         knifeEquiped[0].SetActive(true);
         knifeEquip[0].SetActive(false);
     }
@@ -1846,10 +1846,10 @@ public class WeaponController : MonoBehaviour
     public void Knife2Equip()
     {
         cam.GetComponent<AudioSource>().PlayOneShot(clickSound);
-        number = PlayerPrefs.GetInt("1stOne");
+        previousTier = PlayerPrefs.GetInt("1stOne");
         PlayerPrefs.SetInt("1stOne", 2);
-        knifeEquiped[number - 1].SetActive(false);
-        knifeEquip[number - 1].SetActive(true);
+        knifeEquiped[previousTier - 1].SetActive(false);
+        knifeEquip[previousTier - 1].SetActive(true);
         knifeEquiped[1].SetActive(true);
         knifeEquip[1].SetActive(false);
     }
@@ -1857,10 +1857,10 @@ public class WeaponController : MonoBehaviour
     public void Knife3Equip()
     {
         cam.GetComponent<AudioSource>().PlayOneShot(clickSound);
-        number = PlayerPrefs.GetInt("1stOne");
+        previousTier = PlayerPrefs.GetInt("1stOne");
         PlayerPrefs.SetInt("1stOne", 3);
-        knifeEquiped[number - 1].SetActive(false);
-        knifeEquip[number - 1].SetActive(true);
+        knifeEquiped[previousTier - 1].SetActive(false);
+        knifeEquip[previousTier - 1].SetActive(true);
         knifeEquiped[2].SetActive(true);
         knifeEquip[2].SetActive(false);
     }
@@ -1868,10 +1868,10 @@ public class WeaponController : MonoBehaviour
     public void Knife4Equip()
     {
         cam.GetComponent<AudioSource>().PlayOneShot(clickSound);
-        number = PlayerPrefs.GetInt("1stOne");
+        previousTier = PlayerPrefs.GetInt("1stOne");
         PlayerPrefs.SetInt("1stOne", 4);
-        knifeEquiped[number - 1].SetActive(false);
-        knifeEquip[number - 1].SetActive(true);
+        knifeEquiped[previousTier - 1].SetActive(false);
+        knifeEquip[previousTier - 1].SetActive(true);
         knifeEquiped[3].SetActive(true);
         knifeEquip[3].SetActive(false);
     }
@@ -1879,10 +1879,10 @@ public class WeaponController : MonoBehaviour
     public void Knife5Equip()
     {
         cam.GetComponent<AudioSource>().PlayOneShot(clickSound);
-        number = PlayerPrefs.GetInt("1stOne");
+        previousTier = PlayerPrefs.GetInt("1stOne");
         PlayerPrefs.SetInt("1stOne", 5);
-        knifeEquiped[number - 1].SetActive(false);
-        knifeEquip[number - 1].SetActive(true);
+        knifeEquiped[previousTier - 1].SetActive(false);
+        knifeEquip[previousTier - 1].SetActive(true);
         knifeEquiped[4].SetActive(true);
         knifeEquip[4].SetActive(false);
     }
@@ -1890,10 +1890,10 @@ public class WeaponController : MonoBehaviour
     public void Pistol1Equip()
     {
         cam.GetComponent<AudioSource>().PlayOneShot(clickSound);
-        number = PlayerPrefs.GetInt("2ndOne");
+        previousTier = PlayerPrefs.GetInt("2ndOne");
         PlayerPrefs.SetInt("2ndOne", 1);
-        pistolEquiped[number - 1].SetActive(false);
-        pistolEquip[number - 1].SetActive(true);
+        pistolEquiped[previousTier - 1].SetActive(false);
+        pistolEquip[previousTier - 1].SetActive(true);
         pistolEquiped[0].SetActive(true);
         pistolEquip[0].SetActive(false);
     }
@@ -1901,10 +1901,10 @@ public class WeaponController : MonoBehaviour
     public void Pistol2Equip()
     {
         cam.GetComponent<AudioSource>().PlayOneShot(clickSound);
-        number = PlayerPrefs.GetInt("2ndOne");
+        previousTier = PlayerPrefs.GetInt("2ndOne");
         PlayerPrefs.SetInt("2ndOne", 2);
-        pistolEquiped[number - 1].SetActive(false);
-        pistolEquip[number - 1].SetActive(true);
+        pistolEquiped[previousTier - 1].SetActive(false);
+        pistolEquip[previousTier - 1].SetActive(true);
         pistolEquiped[1].SetActive(true);
         pistolEquip[1].SetActive(false);
     }
@@ -1912,10 +1912,10 @@ public class WeaponController : MonoBehaviour
     public void Pistol3Equip()
     {
         cam.GetComponent<AudioSource>().PlayOneShot(clickSound);
-        number = PlayerPrefs.GetInt("2ndOne");
+        previousTier = PlayerPrefs.GetInt("2ndOne");
         PlayerPrefs.SetInt("2ndOne", 3);
-        pistolEquiped[number - 1].SetActive(false);
-        pistolEquip[number - 1].SetActive(true);
+        pistolEquiped[previousTier - 1].SetActive(false);
+        pistolEquip[previousTier - 1].SetActive(true);
         pistolEquiped[2].SetActive(true);
         pistolEquip[2].SetActive(false);
     }
@@ -1923,10 +1923,10 @@ public class WeaponController : MonoBehaviour
     public void Pistol4Equip()
     {
         cam.GetComponent<AudioSource>().PlayOneShot(clickSound);
-        number = PlayerPrefs.GetInt("2ndOne");
+        previousTier = PlayerPrefs.GetInt("2ndOne");
         PlayerPrefs.SetInt("2ndOne", 4);
-        pistolEquiped[number - 1].SetActive(false);
-        pistolEquip[number - 1].SetActive(true);
+        pistolEquiped[previousTier - 1].SetActive(false);
+        pistolEquip[previousTier - 1].SetActive(true);
         pistolEquiped[3].SetActive(true);
         pistolEquip[3].SetActive(false);
     }
@@ -1934,10 +1934,10 @@ public class WeaponController : MonoBehaviour
     public void Pistol5Equip()
     {
         cam.GetComponent<AudioSource>().PlayOneShot(clickSound);
-        number = PlayerPrefs.GetInt("2ndOne");
+        previousTier = PlayerPrefs.GetInt("2ndOne");
         PlayerPrefs.SetInt("2ndOne", 5);
-        pistolEquiped[number - 1].SetActive(false);
-        pistolEquip[number - 1].SetActive(true);
+        pistolEquiped[previousTier - 1].SetActive(false);
+        pistolEquip[previousTier - 1].SetActive(true);
         pistolEquiped[4].SetActive(true);
         pistolEquip[4].SetActive(false);
     }
@@ -1945,10 +1945,10 @@ public class WeaponController : MonoBehaviour
     public void Rifle1Equip()
     {
         cam.GetComponent<AudioSource>().PlayOneShot(clickSound);
-        number = PlayerPrefs.GetInt("3rdOne");
+        previousTier = PlayerPrefs.GetInt("3rdOne");
         PlayerPrefs.SetInt("3rdOne", 1);
-        rifleEquiped[number - 1].SetActive(false);
-        rifleEquip[number - 1].SetActive(true);
+        rifleEquiped[previousTier - 1].SetActive(false);
+        rifleEquip[previousTier - 1].SetActive(true);
         rifleEquiped[0].SetActive(true);
         rifleEquip[0].SetActive(false);
     }
@@ -1956,10 +1956,10 @@ public class WeaponController : MonoBehaviour
     public void Rifle2Equip()
     {
         cam.GetComponent<AudioSource>().PlayOneShot(clickSound);
-        number = PlayerPrefs.GetInt("3rdOne");
+        previousTier = PlayerPrefs.GetInt("3rdOne");
         PlayerPrefs.SetInt("3rdOne", 2);
-        rifleEquiped[number - 1].SetActive(false);
-        rifleEquip[number - 1].SetActive(true);
+        rifleEquiped[previousTier - 1].SetActive(false);
+        rifleEquip[previousTier - 1].SetActive(true);
         rifleEquiped[1].SetActive(true);
         rifleEquip[1].SetActive(false);
     }
@@ -1967,10 +1967,10 @@ public class WeaponController : MonoBehaviour
     public void Rifle3Equip()
     {
         cam.GetComponent<AudioSource>().PlayOneShot(clickSound);
-        number = PlayerPrefs.GetInt("3rdOne");
+        previousTier = PlayerPrefs.GetInt("3rdOne");
         PlayerPrefs.SetInt("3rdOne", 3);
-        rifleEquiped[number - 1].SetActive(false);
-        rifleEquip[number - 1].SetActive(true);
+        rifleEquiped[previousTier - 1].SetActive(false);
+        rifleEquip[previousTier - 1].SetActive(true);
         rifleEquiped[2].SetActive(true);
         rifleEquip[2].SetActive(false);
     }
@@ -1978,10 +1978,10 @@ public class WeaponController : MonoBehaviour
     public void Rifle4Equip()
     {
         cam.GetComponent<AudioSource>().PlayOneShot(clickSound);
-        number = PlayerPrefs.GetInt("3rdOne");
+        previousTier = PlayerPrefs.GetInt("3rdOne");
         PlayerPrefs.SetInt("3rdOne", 4);
-        rifleEquiped[number - 1].SetActive(false);
-        rifleEquip[number - 1].SetActive(true);
+        rifleEquiped[previousTier - 1].SetActive(false);
+        rifleEquip[previousTier - 1].SetActive(true);
         rifleEquiped[3].SetActive(true);
         rifleEquip[3].SetActive(false);
     }
@@ -1989,10 +1989,10 @@ public class WeaponController : MonoBehaviour
     public void Rifle5Equip()
     {
         cam.GetComponent<AudioSource>().PlayOneShot(clickSound);
-        number = PlayerPrefs.GetInt("3rdOne");
+        previousTier = PlayerPrefs.GetInt("3rdOne");
         PlayerPrefs.SetInt("3rdOne", 5);
-        rifleEquiped[number - 1].SetActive(false);
-        rifleEquip[number - 1].SetActive(true);
+        rifleEquiped[previousTier - 1].SetActive(false);
+        rifleEquip[previousTier - 1].SetActive(true);
         rifleEquiped[4].SetActive(true);
         rifleEquip[4].SetActive(false);
     }
@@ -2000,10 +2000,10 @@ public class WeaponController : MonoBehaviour
     public void Sniper1Equip()
     {
         cam.GetComponent<AudioSource>().PlayOneShot(clickSound);
-        number = PlayerPrefs.GetInt("4thOne");
+        previousTier = PlayerPrefs.GetInt("4thOne");
         PlayerPrefs.SetInt("4thOne", 1);
-        sniperEquiped[number - 1].SetActive(false);
-        sniperEquip[number - 1].SetActive(true);
+        sniperEquiped[previousTier - 1].SetActive(false);
+        sniperEquip[previousTier - 1].SetActive(true);
         sniperEquiped[0].SetActive(true);
         sniperEquip[0].SetActive(false);
     }
@@ -2011,10 +2011,10 @@ public class WeaponController : MonoBehaviour
     public void Sniper2Equip()
     {
         cam.GetComponent<AudioSource>().PlayOneShot(clickSound);
-        number = PlayerPrefs.GetInt("4thOne");
+        previousTier = PlayerPrefs.GetInt("4thOne");
         PlayerPrefs.SetInt("4thOne", 2);
-        sniperEquiped[number - 1].SetActive(false);
-        sniperEquip[number - 1].SetActive(true);
+        sniperEquiped[previousTier - 1].SetActive(false);
+        sniperEquip[previousTier - 1].SetActive(true);
         sniperEquiped[1].SetActive(true);
         sniperEquip[1].SetActive(false);
     }
@@ -2022,10 +2022,10 @@ public class WeaponController : MonoBehaviour
     public void Sniper3Equip()
     {
         cam.GetComponent<AudioSource>().PlayOneShot(clickSound);
-        number = PlayerPrefs.GetInt("4thOne");
+        previousTier = PlayerPrefs.GetInt("4thOne");
         PlayerPrefs.SetInt("4thOne", 3);
-        sniperEquiped[number - 1].SetActive(false);
-        sniperEquip[number - 1].SetActive(true);
+        sniperEquiped[previousTier - 1].SetActive(false);
+        sniperEquip[previousTier - 1].SetActive(true);
         sniperEquiped[2].SetActive(true);
         sniperEquip[2].SetActive(false);
     }
@@ -2033,10 +2033,10 @@ public class WeaponController : MonoBehaviour
     public void Sniper4Equip()
     {
         cam.GetComponent<AudioSource>().PlayOneShot(clickSound);
-        number = PlayerPrefs.GetInt("4thOne");
+        previousTier = PlayerPrefs.GetInt("4thOne");
         PlayerPrefs.SetInt("4thOne", 4);
-        sniperEquiped[number - 1].SetActive(false);
-        sniperEquip[number - 1].SetActive(true);
+        sniperEquiped[previousTier - 1].SetActive(false);
+        sniperEquip[previousTier - 1].SetActive(true);
         sniperEquiped[3].SetActive(true);
         sniperEquip[3].SetActive(false);
     }
@@ -2044,10 +2044,10 @@ public class WeaponController : MonoBehaviour
     public void Sniper5Equip()
     {
         cam.GetComponent<AudioSource>().PlayOneShot(clickSound);
-        number = PlayerPrefs.GetInt("4thOne");
+        previousTier = PlayerPrefs.GetInt("4thOne");
         PlayerPrefs.SetInt("4thOne", 5);
-        sniperEquiped[number - 1].SetActive(false);
-        sniperEquip[number - 1].SetActive(true);
+        sniperEquiped[previousTier - 1].SetActive(false);
+        sniperEquip[previousTier - 1].SetActive(true);
         sniperEquiped[4].SetActive(true);
         sniperEquip[4].SetActive(false);
     }
